@@ -1,0 +1,33 @@
+using System.Collections.Generic;
+using FluentValidation.Results;
+using ObvaRen.Genesis.Framework.PDS.Entity;
+using ObvaRen.Genesis.Framework.PDS.TagValidator;
+
+namespace ObvaRen.TagValidators.Series.Two;
+
+public class DeclarantInformationActivityTagValidator : ITagSpecificValidator
+{
+    private readonly string[] textFields = new string[]
+    {
+        "FunctionKindIfApplicable",
+        "Duration",
+        "Organization",
+    };
+
+    public override ValidationResult IsSatisfiedby(EntityBase entity)
+    {
+        List<ValidationFailure> validationFailures = new List<ValidationFailure>();
+
+        // text fields validation
+        foreach (var itemProperty in textFields)
+        {
+            var itemPropValue = JsonHelpers.GetValue<string>(entity, itemProperty);
+            if (!string.IsNullOrEmpty(itemPropValue) && !ValidatorHelpers.IsTextLengthValid(itemPropValue))
+            {
+                validationFailures.Add(new ValidationFailure(itemProperty, "Maximum character exceeded."));
+            }
+        }
+
+        return new ValidationResult(validationFailures);
+    }
+}

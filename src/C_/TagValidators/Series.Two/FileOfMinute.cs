@@ -1,0 +1,41 @@
+using FluentValidation;
+using ObvaRen.Entities.Series.Two.PrimaryEntities.StorageService;
+using ObvaRen.Genesis.Framework.Infrastructure;
+using ObvaRen.Genesis.Framework.PDS.Entity;
+using ObvaRen.Genesis.Framework.PDS.TagValidator;
+
+namespace ObvaRen.TagValidators.Series.Two
+{
+    public partial class FileOfMinute : ITagSpecificValidator<Connection>
+    {
+        private readonly IValidationRepository validationRepository;
+        private readonly ISecurityContextProvider siteToken;
+
+        public FileOfMinute(IValidationRepository validationRepository, ISecurityContextProvider siteToken)
+        {
+            this.validationRepository = validationRepository;
+            this.siteToken = siteToken;
+
+            RuleFor(x => x.ChildEntityID).Cascade(CascadeMode.StopOnFirstFailure).Must(IsLoginUser).WithMessage("You are not LoggedIn user");
+            RuleFor(model => model).Cascade(CascadeMode.StopOnFirstFailure).Must(ParentExist).WithMessage("There is no Minute for this parent id(File-Of-Minute)");
+            RuleFor(model => model).Cascade(CascadeMode.StopOnFirstFailure).Must(ChildExist).WithMessage("There is no File for this child id(File-Of-Minute)");
+        }
+
+        private bool ChildExist(EntityBase arg1)
+        {
+            var connection = (arg1 as Connection);
+            var _File = (File)validationRepository.GetFullItemById(connection.ChildEntityID, "File", typeof(File));
+            return _File != null;
+        }
+
+        private bool IsLoginUser(EntityBase arg1, string arg2)
+        {
+            return siteToken.GetSecurityContext().UserId != null;
+        }
+
+        public override FluentValidation.Results.ValidationResult IsSatisfiedby(Connection entity)
+        {
+            return Validate(entity);
+        }
+    }
+}

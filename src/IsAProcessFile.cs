@@ -1,0 +1,24 @@
+using FluentValidation;
+using ObvaRen.Entities.Series.Two.PrimaryEntities.Giraffe;
+using ObvaRen.Genesis.Framework.Infrastructure;
+using ObvaRen.Genesis.Framework.PDS.TagValidator;
+
+namespace ObvaRen.TagValidators.Series.Two
+{
+    public class IsAProcessFile : ITagSpecificValidator<GiProcessFile>
+    {
+        private readonly IValidationRepository validationRepository;
+        private readonly ISecurityContextProvider siteToken;
+
+        public IsAProcessFile(IValidationRepository validationRepository, ISecurityContextProvider siteToken)
+        {
+            this.validationRepository = validationRepository;
+            this.siteToken = siteToken;
+        }
+
+        public override FluentValidation.Results.ValidationResult IsSatisfiedby(GiProcessFile entity)
+        {
+            return base.Validate(entity);
+        }
+    }
+}

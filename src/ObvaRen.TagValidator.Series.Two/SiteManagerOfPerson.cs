@@ -1,0 +1,50 @@
+using FluentValidation;
+using FluentValidation.Results;
+using ObvaRen.Genesis.Framework.Infrastructure;
+using ObvaRen.Genesis.Framework.PDS.Entity;
+using ObvaRen.Genesis.Framework.PDS.TagValidator;
+using ObvaRen.Entities.Series.Two.PrimaryEntities.PlatformDataService;
+using ObvaRen.Entities.Series.Two.PrimaryEntities.SmartCity;
+
+namespace ObvaRen.TagValidators.Series.Two
+{
+    public class SiteManagerOfPerson : ITagSpecificValidator<Connection>
+    {
+        private readonly IValidationRepository validationRepository;
+        private readonly ISecurityContextProvider siteToken;
+
+        public SiteManagerOfPerson(IValidationRepository validationRepository, ISecurityContextProvider siteToken)
+        {
+            this.validationRepository = validationRepository;
+            this.siteToken = siteToken;
+            RuleFor(model => model.ChildEntityID).Cascade(CascadeMode.Stop).Must(IsLoginUser).WithMessage("You are not LoggedIn user");
+
+            RuleFor(model => (Connection)model).Cascade(CascadeMode.Stop).Must(ParentExist)
+                .WithMessage("There is no Person for this parent id(SiteManager-Of-Person)");
+
+            RuleFor(model => (Connection)model).Cascade(CascadeMode.Stop).Must(ChildExist)
+                .WithMessage("There is no SiteManager for this child id(SiteManager-Of-Person)");
+        }
+
+        private bool ParentExist(EntityBase arg1)
+        {
+            var connection = arg1 as Connection;
+            return (Person)validationRepository.GetFullItemById(connection.ParentEntityID, "Person", typeof(Person)) != null;
+        }
+
+        private bool ChildExist(EntityBase arg1)
+        {
+            var connection = arg1 as Connection;
+            return (SiteManager)validationRepository.GetFullItemById(connection.ChildEntityID, "SiteManager", typeof(SiteManager)) != null;
+        }
+
+        private bool IsLoginUser(EntityBase arg1, string arg2)
+        {
+            return this.siteToken.GetSecurityContext().UserId != null;
+        }
+        public override ValidationResult IsSatisfiedby(Connection entity)
+        {
+            return Validate(entity);
+        }
+    }
+}

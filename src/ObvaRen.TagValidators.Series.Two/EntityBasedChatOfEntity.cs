@@ -1,0 +1,62 @@
+using FluentValidation;
+using ObvaRen.Entities.Series.Two.PrimaryEntities.SLSN;
+using ObvaRen.Genesis.Framework.Infrastructure;
+using ObvaRen.Genesis.Framework.PDS.Entity;
+using ObvaRen.Genesis.Framework.PDS.TagValidator;
+
+namespace ObvaRen.TagValidators.Series.Two
+{
+    public class EntityBasedChatOfEntity : ITagSpecificValidator
+    {
+        private readonly IValidationRepository validationRepository;
+        private readonly ISecurityContextProvider siteToken;
+
+        public EntityBasedChatOfEntity(IValidationRepository validationRepository, ISecurityContextProvider siteToken)
+        {
+            this.validationRepository = validationRepository;
+            this.siteToken = siteToken;
+            RuleFor(model => (Connection)model).Cascade(CascadeMode.Stop).Must(IsLoginUser)
+                .WithMessage("YOU_ARE_NOT_LOGGED_IN");
+            RuleFor(model => ((Connection)model).ChildEntityID).Cascade(CascadeMode.Stop)
+                .Must(IsConnectionAlreadyExist).WithMessage("CONNECTION_ALREADY_EXIST");
+            RuleFor(model => ((Connection)model).ChildEntityID).Cascade(CascadeMode.Stop)
+                .Must(IsChildNameValid).WithMessage("ChildName is invalid for this Tag");
+            RuleFor(model => (Connection)model).Cascade(CascadeMode.Stop).Must(NotSameId)
+                .WithMessage("PARENT_AND_CHILD_ID_SAME");
+            RuleFor(model => (Connection)model).Cascade(CascadeMode.Stop).Must(ChildExist)
+                .WithMessage("CHILD_DOES_NOT_EXIST");
+        }
+        
+        private bool IsChildNameValid( EntityBase arg1, string arg2)
+        {
+            return (arg1 as Connection).ChildEntityName == "EntityBasedChat";
+        }
+        private bool IsConnectionAlreadyExist(EntityBase arg1, string arg2)
+        {
+            var entity = arg1 as Connection;
+            return !validationRepository.IsConnectionExists(entity.ParentEntityName, entity.ParentEntityID, entity.ChildEntityName, entity.ChildEntityID);
+        }
+        private bool NotSameId(EntityBase arg1)
+        {
+            var entity = arg1 as Connection;
+            return entity.ParentEntityID != entity.ChildEntityID;
+        }
+        private bool IsLoginUser(EntityBase arg1)
+        {
+            return siteToken.GetSecurityContext().UserId != null;
+
+        }
+       
+        private bool ChildExist(EntityBase arg1)
+        {
+            var entity = arg1 as Connection;
+            return (EntityBasedChat)validationRepository.GetFullItemById(entity.ChildEntityID, "EntityBasedChat", typeof(EntityBasedChat)) != null;
+        }
+        
+        public override FluentValidation.Results.ValidationResult IsSatisfiedby(EntityBase entity)
+        {
+            return Validate(entity);
+        }
+        
+    }
+}

@@ -1,0 +1,72 @@
+using FluentValidation;
+using ObvaRen.Entities.Series.Two.PrimaryEntities.SLSN;
+using ObvaRen.Genesis.Framework.Infrastructure;
+using ObvaRen.Genesis.Framework.PDS.Entity;
+using ObvaRen.Genesis.Framework.PDS.TagValidator;
+
+namespace ObvaRen.TagValidators.Series.Two
+{
+    public class EntityBasedChatOfFixedAsset : ITagSpecificValidator
+    {
+        private readonly IValidationRepository validationRepository;
+        private readonly ISecurityContextProvider siteToken;
+
+        public EntityBasedChatOfFixedAsset(IValidationRepository validationRepository, ISecurityContextProvider siteToken)
+        {
+            this.validationRepository = validationRepository;
+            this.siteToken = siteToken;
+            RuleFor(model => (Connection)model).Cascade(CascadeMode.Stop).Must(IsLoginUser)
+                .WithMessage("YOU_ARE_NOT_LOGGED_IN");
+            RuleFor(model => ((Connection)model).ParentEntityID).Cascade(CascadeMode.Stop)
+                .Must(IsConnectionAlreadyExist).WithMessage("CONNECTION_ALREADY_EXIST");
+            RuleFor(model => ((Connection)model).ParentEntityID).Cascade(CascadeMode.Stop)
+                .Must(IsParentChildNameValid).WithMessage("PARENTNAME_OR_CHILDNAME_INVALID");
+            RuleFor(model => (Connection)model).Cascade(CascadeMode.Stop).Must(NotSameId)
+                .WithMessage("PARENT_AND_CHILD_ID_SAME");
+            RuleFor(model => (Connection)model).Cascade(CascadeMode.Stop).Must(ChildExist)
+                .WithMessage("CHILD_DOES_NOT_EXIST");
+            RuleFor(model => (Connection)model).Cascade(CascadeMode.Stop).Must(ParentExist)
+                .WithMessage("PARENT_DOES_NOT_EXIST");
+        }
+        
+        private bool IsParentChildNameValid( EntityBase arg1, string arg2)
+        {
+            var entity = arg1 as Connection;
+            return entity.ParentEntityName == "FixedAsset" && entity.ChildEntityName == "EntityBasedChat";
+        }
+        private bool IsConnectionAlreadyExist(EntityBase arg1, string arg2)
+        {
+            var entity = arg1 as Connection;
+            return !validationRepository.IsConnectionExists(entity.ParentEntityName, entity.ParentEntityID, entity.ChildEntityName, entity.ChildEntityID);
+        }
+        private bool NotSameId(EntityBase arg1)
+        {
+            var entity = arg1 as Connection;
+            return entity.ParentEntityID != entity.ChildEntityID;
+        }
+        private bool IsLoginUser(EntityBase arg1)
+        {
+            return siteToken.GetSecurityContext().UserId != null;
+
+        }
+       
+        private bool ChildExist(EntityBase arg1)
+        {
+            var entity = arg1 as Connection;
+            return (EntityBasedChat)validationRepository.GetFullItemById(entity.ChildEntityID, "EntityBasedChat", typeof(EntityBasedChat)) != null;
+        }
+
+        private bool ParentExist(EntityBase arg1)
+        {
+            var entity = arg1 as Connection;
+            return (FixedAsset)validationRepository.GetFullItemById(entity.ParentEntityID, "FixedAsset", typeof(FixedAsset)) != null;
+            
+        }
+
+        public override FluentValidation.Results.ValidationResult IsSatisfiedby(EntityBase entity)
+        {
+            return Validate(entity);
+        }
+        
+    }
+}

@@ -1,0 +1,46 @@
+using FluentValidation;
+using FluentValidation.Results;
+using ObvaRen.Genesis.Framework;
+using ObvaRen.Genesis.Framework.PDS.Entity;
+using ObvaRen.Genesis.Framework.PDS.TagValidator;
+using System;
+using System.Collections.Generic;
+
+namespace ObvaRen.TagValidators.Series.Two
+{
+    public class OriginOfFundsActivityTagValidator : ITagSpecificValidator
+    {
+        private readonly string[] textFields = { "NatureOfTheTransaction", "RelationshipBetweenTheDonorAndThePolicyholder" };
+
+       public override ValidationResult IsSatisfiedby(EntityBase entity)
+        {
+            List<ValidationFailure> failures = new List<ValidationFailure>();
+            var donationGift = JsonHelpers.GetValue<string>(entity, "DonationGiftUnderPrivateSeal");
+            var atLestOneDonationGiftValue = (donationGift == "True");
+
+            if (atLestOneDonationGiftValue)
+            {
+                var textFieldsToValidate = textFields;
+                foreach (var field in textFieldsToValidate)
+                {
+                    string value = JsonHelpers.GetValue<string>(entity, field);
+                    if (!string.IsNullOrEmpty(value) && !ValidatorHelpers.IsTextLengthValid(value))
+                    {
+                        failures.Add(new ValidationFailure(field, "Maximum character exceeded."));
+                    }
+                }
+
+                string value1 = JsonHelpers.GetValue<string>(entity, "DonationDate");
+                DateTime receivedDate = value1 != null ? Convert.ToDateTime(value1).Date : DateTime.Today;
+
+                if (receivedDate > DateTime.Now.Date)
+                {
+                    failures.Add(new ValidationFailure("InvalidDate", "Date should not be future date."));
+                }
+            }
+           
+            return new ValidationResult(failures);
+        }
+    }
+
+}

@@ -1,0 +1,60 @@
+using FluentValidation;
+using ObvaRen.Entities.Series.Two.PrimaryEntities.SmartCity;
+using ObvaRen.Entities.Series.Two.PrimaryEntities.StorageService;
+using ObvaRen.Genesis.Framework.Infrastructure;
+using ObvaRen.Genesis.Framework.PDS.Entity;
+using ObvaRen.Genesis.Framework.PDS.TagValidator;
+
+
+namespace ObvaRen.TagValidators.Series.Two;
+
+public class ImageOfObservation : ITagSpecificValidator<Connection>
+{
+    private readonly IValidationRepository _validationRepository;
+    private readonly ISecurityContextProvider _siteToken;
+    
+    public ImageOfObservation(IValidationRepository validationRepository, ISecurityContextProvider siteToken)
+    {
+        _validationRepository = validationRepository;
+        _siteToken = siteToken;
+        //== child entity rule ==//
+        RuleFor(model => model.ChildEntityID).Cascade(CascadeMode.Stop).Must<Connection, string>(IsLoginUser).WithMessage("You are not LoggedIn user");
+        RuleFor(model => (Connection)model).Cascade(CascadeMode.Stop).Must<Connection, Connection>(ParentExist).WithMessage("There is no Site Map for this parent id (ImageOfObservation)");
+        RuleFor(model => (Connection)model).Cascade(CascadeMode.Stop).Must<Connection, Connection>(ChildExist).WithMessage("There is no file for this child id (ImageOfObservation)");
+    }
+
+    private bool ChildExist(EntityBase arg1)
+    {
+        var entity = arg1 as Connection;
+        var item = (File)_validationRepository.GetFullItemById(entity.ChildEntityID, nameof(File), typeof(File));
+        return item != null;
+    }
+
+    private bool ParentExist(EntityBase arg1)
+    {
+        var entity = arg1 as Connection;
+        var item = (Observation)_validationRepository.GetFullItemById(entity.ParentEntityID, nameof(Observation), typeof(Observation));
+        return item != null;
+    }
+
+    private bool NotSameId(EntityBase arg1)
+    {
+        var entity = arg1 as Connection;
+        return entity.ParentEntityID != entity.ChildEntityID;
+    }
+
+    private bool IsNotNullOrEmpty(string arg)
+    {
+        return !string.IsNullOrEmpty(arg);
+    }
+
+    private bool IsLoginUser(EntityBase arg1, string arg2)
+    {
+        return _siteToken.GetSecurityContext().UserId != null;
+    }
+
+    public override FluentValidation.Results.ValidationResult IsSatisfiedby(Connection entity)
+    {
+        return Validate(entity);
+    }
+}

@@ -1,0 +1,10 @@
+namespace ObvaRen.TagValidators.Series.Two
+{
+    public enum CompanyStatus
+    {
+        A,
+        B,
+        C,
+        D
+    }
+}

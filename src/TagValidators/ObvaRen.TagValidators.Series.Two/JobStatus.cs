@@ -1,0 +1,8 @@
+namespace ObvaRen.TagValidators.Series.Two
+{
+    public enum JobStatus
+    {
+        Active,
+        InActive
+    }
+}

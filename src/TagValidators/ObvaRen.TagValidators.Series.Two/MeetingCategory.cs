@@ -1,0 +1,7 @@
+namespace ObvaRen.TagValidators.Series.Two
+{
+    public static class MeetingCategory
+    {
+        public const string Other = "Other";
+    }
+}

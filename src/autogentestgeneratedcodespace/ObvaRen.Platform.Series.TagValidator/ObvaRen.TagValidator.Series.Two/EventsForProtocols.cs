@@ -1,0 +1,44 @@
+using FluentValidation;
+using ObvaRen.Genesis.Framework;
+using ObvaRen.Genesis.Framework.Infrastructure;
+using ObvaRen.Genesis.Framework.PDS.Entity;
+using ObvaRen.Genesis.Framework.PDS.TagValidator;
+
+namespace ObvaRen.TagValidators.Series.Two
+{
+    public partial class EventForProtocol : ITagSpecificValidator<Connection>
+    {
+        private readonly IValidationRepository validationRepository;
+        private readonly ISecurityContextProvider siteToken;
+        public EventForProtocol(IValidationRepository validationRepository,
+            ISecurityContextProvider siteToken)
+        {
+            this.validationRepository = validationRepository;
+            this.siteToken = siteToken;
+
+            RuleFor(model => model.ChildEntityID)
+                .Cascade(CascadeMode.StopOnFirstFailure)
+                .Must(IsLoginUser)
+                .WithMessage("You are not LoggedIn user");
+
+            RuleFor(model => (Connection)model)
+                .Cascade(CascadeMode.StopOnFirstFailure)
+                .Must(ParentExist)
+                .WithMessage("There is no Event for this parent id(Event-For-Protocol)");
+
+            RuleFor(model => (Connection)model)
+                .Cascade(CascadeMode.StopOnFirstFailure)
+                .Must(ChildExist)
+                .WithMessage("There is no Protocol for this child id(Event-For-Protocol)");
+        }
+        private bool IsLoginUser(EntityBase arg1, string arg2)
+        {
+            return siteToken.GetSecurityContext().UserId != null;
+        }
+
+        public override FluentValidation.Results.ValidationResult IsSatisfiedby(Connection entity)
+        {
+            return this.Validate(entity);
+        }
+    }
+}

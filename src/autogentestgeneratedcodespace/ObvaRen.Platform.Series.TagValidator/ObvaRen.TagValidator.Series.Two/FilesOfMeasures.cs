@@ -1,0 +1,55 @@
+using FluentValidation;
+using ObvaRen.Entities.Series.Two.PrimaryEntities.StorageService;
+using ObvaRen.Genesis.Framework;
+using ObvaRen.Genesis.Framework.Infrastructure;
+using ObvaRen.Genesis.Framework.PDS.Entity;
+using ObvaRen.Genesis.Framework.PDS.TagValidator;
+using Connection = ObvaRen.Genesis.Framework.PDS.Entity.Connection;
+
+namespace ObvaRen.TagValidators.Series.Two
+{
+    public partial class FileOfMeasure : ITagSpecificValidator<Connection>
+    {
+        private readonly IValidationRepository validationRepository;
+        private readonly ISecurityContextProvider siteToken;
+        public FileOfMeasure(IValidationRepository validationRepository,
+            ISecurityContextProvider siteToken)
+        {
+            this.validationRepository = validationRepository;
+            this.siteToken = siteToken;
+
+            RuleFor(model => model.ChildEntityID)
+                .Cascade(CascadeMode.StopOnFirstFailure)
+                .Must(IsLoginUser)
+                .WithMessage("You are not LoggedIn user");
+
+            RuleFor(model => (Connection)model)
+                .Cascade(CascadeMode.StopOnFirstFailure)
+                .Must(ParentExist)
+                .WithMessage("There is no Measure for this parent id(File-Of-Measure)");
+
+            RuleFor(model => (Connection)model)
+                .Cascade(CascadeMode.StopOnFirstFailure)
+                .Must(ChildExist)
+                .WithMessage("There is no File for this child id(File-Of-Measure)");
+        }
+    
+        private bool ChildExist(EntityBase arg1)
+        {
+            var relation = arg1 as Connection;
+            var child = validationRepository.GetFullItemById(relation.ChildEntityID,nameof(Entities.Series.Two.PrimaryEntities.StorageService.File), typeof(Entities.Series.Two.PrimaryEntities.StorageService.File)) as Entities.Series.Two.PrimaryEntities.StorageService.File;
+
+            return child != null;
+        }
+        private bool IsLoginUser(EntityBase arg1, string arg2)
+        {
+            return siteToken.GetSecurityContext().UserId != null;
+        }
+
+        public override FluentValidation.Results.ValidationResult IsSatisfiedby(Connection entity)
+        {
+            return this.Validate(entity);
+        }
+    }
+
+}
