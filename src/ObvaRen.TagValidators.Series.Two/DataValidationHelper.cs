@@ -1,7 +1,6 @@
-using ObvaRen.Genesis.Framework.PDS.Entity.CustomAuditLogDataModel.PersonContactInfoAuditLogSubDataModel;
 using System;
 using System.Linq;
-using StaticData = ObvaRen.Genesis.Framework.PDS.Entity.StaticData;
+using StaticData = ObvaRen.TagValidators.Series.Two.StaticData;
 
 namespace ObvaRen.TagValidators.Series.Two
 {

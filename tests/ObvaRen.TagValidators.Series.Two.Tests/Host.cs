@@ -1,0 +1,19 @@
+using ObvaRen.TagValidators.Series.Two.Example;
+
+namespace ObvaRen.TagValidators.Series.Two.Tests
+{
+    // Runs a validator as the example host does and returns "Property: message" per failure.
+    public static class Host
+    {
+        public static string[] Failures(string validator, string entity, string json, string store = null, string user = null, params string[] roles)
+        {
+            var result = ValidatorHost.Validate(validator, entity, json.Replace('\'', '"'), store?.Replace('\'', '"'), user, roles);
+            return result.Errors.Select(failure => $"{failure.PropertyName}: {failure.ErrorMessage}").ToArray();
+        }
+
+        public static string Connection(string parentName, string parentId, string childName, string childId, params string[] tags)
+        {
+            return $"{{'ItemId':'{Guid.NewGuid()}','ParentEntityName':'{parentName}','ParentEntityID':'{parentId}','ChildEntityName':'{childName}','ChildEntityID':'{childId}','Tags':[{string.Join(",", tags.Select(tag => $"'{tag}'"))}]}}";
+        }
+    }
+}
