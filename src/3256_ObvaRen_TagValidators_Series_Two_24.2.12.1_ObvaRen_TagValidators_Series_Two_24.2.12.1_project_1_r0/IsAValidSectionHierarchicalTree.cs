@@ -97,7 +97,7 @@ public class IsAValidSectionHierarchicalTree : ITagSpecificValidator<SectionHier
         }
         var directParents = GetParents(sectionId);
 
-        if (directParents == null || directParents.Any() == false)
+        if ((directParents == null || directParents.Any() == false) && sectionId != primaryChild)
         {
             return true;
         }

@@ -1,10 +1,15 @@
 // Stand-in for the Genesis framework (not in this repository): the entity base and the connection between two entities.
 namespace ObvaRen.Genesis.Framework.PDS.Entity
 {
-    public abstract class EntityBase
+    public abstract class BlocksRootEntityBase
     {
-        public string ItemId { get; set; }
+        public string CreatedBy { get; set; }
 
+        public string ItemId { get; set; }
+    }
+
+    public abstract class EntityBase : BlocksRootEntityBase
+    {
         public string[] Tags { get; set; }
 
         // The entity's public property of that name (trimmed), converted to T; default when absent.
