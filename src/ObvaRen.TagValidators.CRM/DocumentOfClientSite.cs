@@ -24,6 +24,7 @@ namespace ObvaRen.TagValidators.Series.Two
                 .WithMessage("There is no document for this child id (DocumentOfClientSite)");
 
         }
+        private bool ParentExist(EntityBase arg1) => _validationRepository.GetItemById(((Connection)arg1).ParentEntityID, "ClientSite") != null;
         private bool ChildExist(EntityBase arg1)
         {
             var reference = (Connection)arg1;

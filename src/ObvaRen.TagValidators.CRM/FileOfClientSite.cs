@@ -25,6 +25,7 @@ namespace ObvaRen.TagValidators.Series.Two
                 .WithMessage("There is no file for this child id");
             });
         }
+        private bool ParentExist(EntityBase arg1) => validationRepository.GetItemById(((Connection)arg1).ParentEntityID, "ClientSite") != null;
         private bool ChildExist(EntityBase arg1)
         {
             var reference = (Connection)arg1;

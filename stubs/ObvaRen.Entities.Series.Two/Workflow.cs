@@ -178,4 +178,16 @@ namespace ObvaRen.Entities.Series.Two.Workflow
 
         public bool IsSecondPolicyHolderAdded { get; set; }
     }
+
+    public class SupportingDocumentConfig : EntityBase
+    {
+    }
+
+    public class WorkflowPathDefined : EntityBase
+    {
+    }
+
+    public class WorkflowPathDefinedInstance : EntityBase
+    {
+    }
 }

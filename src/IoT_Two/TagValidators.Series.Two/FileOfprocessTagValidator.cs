@@ -52,6 +52,7 @@ namespace ObvaRen.TagValidators.Series.Two
         {
             return siteToken.GetSecurityContext().UserId != null;
         }
+        private bool ParentExist(EntityBase arg1) => validationRepository.GetItemById(((Connection)arg1).ParentEntityID, "WorkflowPathDefined") != null;
         private bool ChildExist(EntityBase arg1)
         {
             var model = arg1 as Connection;

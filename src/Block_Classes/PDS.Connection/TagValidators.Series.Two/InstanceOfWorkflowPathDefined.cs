@@ -28,6 +28,8 @@ namespace ObvaRen.TagValidators.Series.Two
             });
         }
 
+        private bool WorkflowPathDefinedExist(EntityBase arg1) => validationRepository.GetItemById(((Connection)arg1).ParentEntityID, "WorkflowPathDefined") != null;
+        private bool WorkflowPathDefinedInstanceExist(EntityBase arg1) => validationRepository.GetItemById(((Connection)arg1).ChildEntityID, "WorkflowPathDefinedInstance") != null;
         private bool NotSameId(EntityBase arg1)
         {
             Connection t = arg1 as Connection;

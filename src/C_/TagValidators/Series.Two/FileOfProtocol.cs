@@ -21,6 +21,7 @@ namespace ObvaRen.TagValidators.Series.Two
             RuleFor(model => model).Cascade(CascadeMode.StopOnFirstFailure).Must(ChildExist).WithMessage("There is no File for this child id(File-Of-Protocol)");
         }
 
+        private bool ParentExist(EntityBase arg1) => validationRepository.GetItemById(((Connection)arg1).ParentEntityID, "Protocol") != null;
         private bool ChildExist(EntityBase arg1)
         {
             var connection = (arg1 as Connection);

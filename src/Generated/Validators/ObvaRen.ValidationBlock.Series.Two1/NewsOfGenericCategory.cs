@@ -24,6 +24,8 @@ namespace ObvaRen.TagValidators.Series.Two
             });
         }
 
+        private bool ParentCategoryExist(EntityBase arg1) => validationRepository.GetItemById(((Connection)arg1).ParentEntityID, "GenericCategory") != null;
+        private bool ChildNewsExist(EntityBase arg1) => validationRepository.GetItemById(((Connection)arg1).ChildEntityID, "News") != null;
         private bool IsLoginUser(EntityBase arg1, string arg2)
         {
             return siteToken.GetSecurityContext().UserId != null ? true : false;

@@ -56,6 +56,7 @@ public FileOfPRIVALIOWorkflow(IValidationRepository validationRepository, ISecur
             return siteToken.GetSecurityContext().UserId != null;
         }
 
+        private bool PRIVALIOWorkflowExist(EntityBase arg1) => validationRepository.GetItemById(((Connection)arg1).ParentEntityID, "PRIVALIOWorkflow") != null;
         private bool FileExist(EntityBase arg1)
         {
 

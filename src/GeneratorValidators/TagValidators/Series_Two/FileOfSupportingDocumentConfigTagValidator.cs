@@ -51,6 +51,7 @@ namespace ObvaRen.TagValidators.Series.Two
             return siteToken.GetSecurityContext().UserId != null;
         }
 
+        private bool SupportingDocumentConfigExist(EntityBase arg1) => validationRepository.GetItemById(((Connection)arg1).ParentEntityID, "SupportingDocumentConfig") != null;
         private bool FileExist(EntityBase arg1)
         {
 

@@ -37,6 +37,7 @@ namespace ObvaRen.TagValidators.Series.Two
             });
         }
 
+        private bool PRIVALIOWorkflowExist(EntityBase arg1) => validationRepository.GetItemById(((Connection)arg1).ParentEntityID, "PRIVALIOWorkflow") != null;
         private bool NotBeConnected(EntityBase arg1, string arg2)
         {
             var connection = arg1 as Connection;

@@ -31,6 +31,8 @@ namespace ObvaRen.TagValidators.Series.Two
                 .Must(ChildExist)
                 .WithMessage("There is no Event for this child id(Category-For-Event)");
         }
+        private bool ParentExist(EntityBase arg1) => validationRepository.GetItemById(((Connection)arg1).ParentEntityID, "Category") != null;
+        private bool ChildExist(EntityBase arg1) => validationRepository.GetItemById(((Connection)arg1).ChildEntityID, "Event") != null;
         private bool IsLoginUser(EntityBase arg1, string arg2)
         {
             return siteToken.GetSecurityContext().UserId != null;

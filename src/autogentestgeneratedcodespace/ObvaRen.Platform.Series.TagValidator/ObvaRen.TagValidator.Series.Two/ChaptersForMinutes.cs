@@ -31,6 +31,8 @@ namespace ObvaRen.TagValidators.Series.Two
                 .Must(ChildExist)
                 .WithMessage("There is no Minute for this child id(Chapter-For-Minute)");
         }
+        private bool ParentExist(EntityBase arg1) => validationRepository.GetItemById(((Connection)arg1).ParentEntityID, "Chapter") != null;
+        private bool ChildExist(EntityBase arg1) => validationRepository.GetItemById(((Connection)arg1).ChildEntityID, "Minute") != null;
         private bool IsLoginUser(EntityBase arg1, string arg2)
         {
             return siteToken.GetSecurityContext().UserId != null;

@@ -31,6 +31,8 @@ namespace ObvaRen.TagValidators.Series.Two
                 .Must(ChildExist)
                 .WithMessage("There is no Protocol for this child id(Event-For-Protocol)");
         }
+        private bool ParentExist(EntityBase arg1) => validationRepository.GetItemById(((Connection)arg1).ParentEntityID, "Event") != null;
+        private bool ChildExist(EntityBase arg1) => validationRepository.GetItemById(((Connection)arg1).ChildEntityID, "Protocol") != null;
         private bool IsLoginUser(EntityBase arg1, string arg2)
         {
             return siteToken.GetSecurityContext().UserId != null;

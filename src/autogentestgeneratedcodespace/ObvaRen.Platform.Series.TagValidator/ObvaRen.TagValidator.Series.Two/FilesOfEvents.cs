@@ -33,6 +33,7 @@ namespace ObvaRen.TagValidators.Series.Two
                 .WithMessage("There is no File for this child id(File-Of-Event)");
         }
 
+        private bool ParentExist(EntityBase arg1) => validationRepository.GetItemById(((Connection)arg1).ParentEntityID, "Event") != null;
         private bool ChildExist(EntityBase arg1)
         {
             var relation = arg1 as Connection;

@@ -34,6 +34,7 @@ namespace ObvaRen.TagValidators.Series.Two
                 .WithMessage("There is no File for this child id(File-Of-Measure)");
         }
     
+        private bool ParentExist(EntityBase arg1) => validationRepository.GetItemById(((Connection)arg1).ParentEntityID, "Measure") != null;
         private bool ChildExist(EntityBase arg1)
         {
             var relation = arg1 as Connection;
