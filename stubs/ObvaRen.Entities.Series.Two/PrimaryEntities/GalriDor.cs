@@ -3,6 +3,10 @@ using ObvaRen.Genesis.Framework.PDS.Entity;
 
 namespace ObvaRen.Entities.Series.Two.PrimaryEntities.GalriDor
 {
+    public class Category : EntityBase
+    {
+    }
+
     public class Chapter : EntityBase
     {
         public string ChapterName { get; set; }
@@ -26,6 +30,10 @@ namespace ObvaRen.Entities.Series.Two.PrimaryEntities.GalriDor
     public class Minute : EntityBase
     {
         public string MinuteTitle { get; set; }
+    }
+
+    public class Protocol : EntityBase
+    {
     }
 
     public class TechnicalFacility : EntityBase
