@@ -1,5 +1,4 @@
 using FluentValidation.Results;
-using Helpers;
 using ObvaRen.Genesis.Framework.PDS.Entity;
 using ObvaRen.Genesis.Framework.PDS.TagValidator;
 
