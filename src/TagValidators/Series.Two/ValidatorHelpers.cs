@@ -31,7 +31,7 @@ namespace ObvaRen.TagValidators.Series.Two
 
         
 
-        public static bool IsTextLengthValid(string value)
+        public static bool IsTextLengthValid(this string value)
         {
             if (value != null && value.Length > 250)
                 return false;
@@ -125,7 +125,7 @@ namespace ObvaRen.TagValidators.Series.Two
             return true;
         }
 
-        public static bool IsValidDateOfBirth(DateTime value)
+        public static bool IsValidDateOfBirth(this DateTime value)
         {
             DateTime minValue = new DateTime(1900, 12, DateTime.Today.Day);
 
