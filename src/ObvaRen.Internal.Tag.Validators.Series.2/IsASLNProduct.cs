@@ -1,3 +1,4 @@
+using FluentValidation;
 using FluentValidation.Results;
 using ObvaRen.Entities.Series.Two.PrimaryEntities;
 using ObvaRen.Entities.Series.Two.PrimaryEntities.SLSN;
@@ -13,7 +14,7 @@ namespace ObvaRen.TagValidators.Series.Two
         private readonly IValidationRepository validationRepository;
         private readonly ISecurityContextProvider siteToken; 
 
-        public IsASLNProduct(IValidationRepository validationRepository, ISecurityContextProvider siteToken)
+        public IsASLNProduct(IValidationRepository validationRepository, ISecurityContextProvider siteToken) : this()
         {
             this.validationRepository = validationRepository;
             this.siteToken = siteToken;
@@ -22,6 +23,11 @@ namespace ObvaRen.TagValidators.Series.Two
                 RuleFor(item => item.Id).Must(IsLoginUser).WithMessage("asd");
                 RuleFor(item => item.Content).Must((entity, property) => IsFirstNamePresent(entity, property, "aa")).WithMessage("FirstName is Not Present");
             });
+        }
+
+        private bool IsFirstNamePresent(SOLTEDEXProduct entity, string content, string firstName)
+        {
+            return content != null && content.Contains(firstName);
         }
 
         private bool IsLoginUser(EntityBase arg1, string arg2)

@@ -67,7 +67,7 @@ namespace ObvaRen.TagValidators.Series.Two
         {
             Connection model = arg1 as Connection;
 
-            return (Retirement)validationRepository.GetFullItemById(model.ChildEntityID, "File", typeof(Retirement)) != null;
+            return (ObvaRen.Entities.Series.Two.PrimaryEntities.StorageService.File)validationRepository.GetFullItemById(model.ChildEntityID, "File", typeof(ObvaRen.Entities.Series.Two.PrimaryEntities.StorageService.File)) != null;
         }
 
         private bool ParentExist(EntityBase arg1)

@@ -8,6 +8,8 @@ namespace ObvaRen.TagValidators.Series.Two
     {
         public IsASLNProduct()
         {
+            ConfigureRules(RuleFor(p => p));
+
             RuleFor(p => p.SubsequentCommissionMultiplier).Must(p => !string.IsNullOrEmpty(p)).WithMessage("ERR_MSG_REQUIRED");
 
             RuleFor(p => p.CareCommission).Must(p => !string.IsNullOrEmpty(p)).WithMessage("ERR_MSG_REQUIRED");
@@ -101,7 +103,7 @@ namespace ObvaRen.TagValidators.Series.Two
 
             RuleFor(p => p.InsuredCivilProtectionMin).Must(p => !double.IsNaN(p)).WithMessage("ERR_MSG_REQUIRED");
             RuleFor(p => p.InsuredCivilProtectionMax).Must(p => !double.IsNaN(p)).WithMessage("ERR_MSG_REQUIRED");
-            RuleFor(p => p).Must(p => !double.IsNaN(p.InsuredCivilProtectionMax) && !double.IsNaN(p.InsuredCivilProtectionMin) && p.InsuredCivilProtectionMax < p.InsuredCivilProtectionMin).WithMessage("INVALID_RANGE_VALUE");
+            RuleFor(p => p).Must(p => !double.IsNaN(p.InsuredCivilProtectionMax) && !double.IsNaN(p.InsuredCivilProtectionMin) && p.InsuredCivilProtectionMax >= p.InsuredCivilProtectionMin).WithMessage("INVALID_RANGE_VALUE");
 
             RuleFor(p => p.PersonalLiabilityAdditionalPeople).Must(p => !double.IsNaN(p)).WithMessage("ERR_MSG_REQUIRED");
 

@@ -3,6 +3,8 @@ namespace ObvaRen.Genesis.Framework.PDS.Entity
 {
     public abstract class EntityBase
     {
+        public string CreatedBy { get; set; }
+
         public string ItemId { get; set; }
 
         public string[] Tags { get; set; }
@@ -31,5 +33,7 @@ namespace ObvaRen.Genesis.Framework.PDS.Entity
         public string ChildEntityName { get; set; }
 
         public string ChildEntityID { get; set; }
+
+        public string[] EmbededInfo { get; set; }
     }
 }

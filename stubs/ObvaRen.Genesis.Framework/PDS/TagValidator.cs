@@ -15,9 +15,18 @@ namespace ObvaRen.Genesis.Framework.PDS.TagValidator
     {
     }
 
+    public static class RuleBuilderOptionsExtensions
+    {
+        // The text the platform shows for a rule that passes; the stand-in shows no passed rules, so the rule is returned as it is.
+        public static IRuleBuilderOptions<T, TProperty> WithSucessMessage<T, TProperty>(this IRuleBuilderOptions<T, TProperty> rule, string successMessage)
+        {
+            return rule;
+        }
+    }
+
     public interface IValidationRepository
     {
-        EntityBase GetFullItemById(string itemId, string entityName, Type type);
+        EntityBase GetFullItemById(string identifier, string entityName, Type entityType);
 
         T GetFullItemById<T>(string itemId, string entityName, Type type) where T : EntityBase;
 

@@ -6,7 +6,7 @@ using System;
 
 namespace ObvaRen.TagValidators.Series.Two
 {
-	public class IsASLNProduct : ITagSpecificValidator<SOLTEDEXProduct>
+	public partial class IsASLNProduct : ITagSpecificValidator<SOLTEDEXProduct>
 	{
 		public void ConfigureRules(IRuleBuilderInitial<SOLTEDEXProduct, SOLTEDEXProduct> rules)
 		{
@@ -30,11 +30,11 @@ namespace ObvaRen.TagValidators.Series.Two
 			rules.Must(p => !double.IsNaN(p.MaxSumInsured)).WithMessage("is not set").WithSucessMessage("Max Sum Insured");
 			rules.Must(p => !double.IsNaN(p.DeductibleRangeMin)).WithMessage("is not set").WithSucessMessage("Deductible Range Min");
 			rules.Must(p => !double.IsNaN(p.DeductibleRangeMax)).WithMessage("is not set").WithSucessMessage("Deductible Range Max");
-			rules.Must(p => !double.IsNaN(p.DeductibleRangeMax) && !double.IsNaN(p.DeductibleRangeMin) && p.DeductibleRangeMax < p.DeductibleRangeMin)
+			rules.Must(p => !double.IsNaN(p.DeductibleRangeMax) && !double.IsNaN(p.DeductibleRangeMin) && p.DeductibleRangeMax >= p.DeductibleRangeMin)
 				.WithMessage("Deductible Range Max should not be smaller than Deductible Range Min");
 			rules.Must(p => !double.IsNaN(p.MinWaitingPeriodDays)).WithMessage("is not set").WithSucessMessage("Min Waiting Period Days");
 			rules.Must(p => !double.IsNaN(p.MaxWaitingPeriodDays)).WithMessage("is not set").WithSucessMessage("Max Waiting Period Days");
-			rules.Must(p => !double.IsNaN(p.MaxWaitingPeriodDays) && !double.IsNaN(p.MinWaitingPeriodDays) && p.MaxWaitingPeriodDays < p.MinWaitingPeriodDays)
+			rules.Must(p => !double.IsNaN(p.MaxWaitingPeriodDays) && !double.IsNaN(p.MinWaitingPeriodDays) && p.MaxWaitingPeriodDays >= p.MinWaitingPeriodDays)
 				.WithMessage("Max Waiting period should not be smaller than Min Waiting period.");
 			rules.Must(p => p.ClaimProcess != null).WithMessage("is not set").WithSucessMessage("Claim Process");
 
@@ -42,11 +42,11 @@ namespace ObvaRen.TagValidators.Series.Two
 			rules.Must(p => p.TermLength != null).WithMessage("is not set").WithSucessMessage("Term Length");
 			rules.Must(p => !double.IsNaN(p.SumRangePensionMin)).WithMessage("is not set").WithSucessMessage("Sum Range Pension Min");
 			rules.Must(p => !double.IsNaN(p.SumRangePensionMax)).WithMessage("is not set").WithSucessMessage("Sum Range Pension Max");
-			rules.Must(p => !double.IsNaN(p.SumRangePensionMax) && !double.IsNaN(p.SumRangePensionMin) && p.SumRangePensionMax < p.SumRangePensionMin)
+			rules.Must(p => !double.IsNaN(p.SumRangePensionMax) && !double.IsNaN(p.SumRangePensionMin) && p.SumRangePensionMax >= p.SumRangePensionMin)
 				.WithMessage("SumRangePensionMax should not be smaller than SumRangePensionMin");
 			rules.Must(p => !double.IsNaN(p.PremiumRangeMin)).WithMessage("is not set").WithSucessMessage("Premium Range Min");
 			rules.Must(p => !double.IsNaN(p.PremiumRangeMax)).WithMessage("is not set").WithSucessMessage("Premium Range Max");
-			rules.Must(p => !double.IsNaN(p.PremiumRangeMax) && !double.IsNaN(p.PremiumRangeMin) && p.PremiumRangeMax < p.PremiumRangeMin)
+			rules.Must(p => !double.IsNaN(p.PremiumRangeMax) && !double.IsNaN(p.PremiumRangeMin) && p.PremiumRangeMax >= p.PremiumRangeMin)
 				.WithMessage("PremiumRangeMax should not be smaller than PremiumRangeMin");
 			rules.Must(p => !double.IsNaN(p.YieldRatePercentage)).WithMessage("is not set").WithSucessMessage("Yield Rate Percentage");
 			rules.Must(p => p.ParticipatingFunds != null).WithMessage("is not set").WithSucessMessage("Participating Funds");
@@ -55,18 +55,18 @@ namespace ObvaRen.TagValidators.Series.Two
 			rules.Must(p => p.InvestmentIndustry != null).WithMessage("is not set").WithSucessMessage("Investment Industry");
 			rules.Must(p => !double.IsNaN(p.LoanRangeMin)).WithMessage("is not set").WithSucessMessage("Loan Range Min");
 			rules.Must(p => !double.IsNaN(p.LoanRangeMax)).WithMessage("is not set").WithSucessMessage("Loan Range Max");
-			rules.Must(p => !double.IsNaN(p.LoanRangeMax) && !double.IsNaN(p.LoanRangeMin) && p.LoanRangeMax < p.LoanRangeMin)
+			rules.Must(p => !double.IsNaN(p.LoanRangeMax) && !double.IsNaN(p.LoanRangeMin) && p.LoanRangeMax >= p.LoanRangeMin)
 				.WithMessage("Loan range max should not be smaller than Loan range min");
 			rules.Must(p => !double.IsNaN(p.LoanProcessingFee)).WithMessage("is not set").WithSucessMessage("Loan Processing Fee");
 			rules.Must(p => !double.IsNaN(p.LoanPaybackDurationMonthMin)).WithMessage("is not set").WithSucessMessage("Loan Payback Duration Month Min");
 			rules.Must(p => !double.IsNaN(p.LoanPaybackDurationMonthMax)).WithMessage("is not set").WithSucessMessage("Loan Payback Duration Month Max");
-			rules.Must(p => !double.IsNaN(p.LoanPaybackDurationMonthMax) && !double.IsNaN(p.LoanPaybackDurationMonthMin) && p.LoanPaybackDurationMonthMax < p.LoanPaybackDurationMonthMin)
+			rules.Must(p => !double.IsNaN(p.LoanPaybackDurationMonthMax) && !double.IsNaN(p.LoanPaybackDurationMonthMin) && p.LoanPaybackDurationMonthMax >= p.LoanPaybackDurationMonthMin)
 				.WithMessage("duration month range max should not be smaller than month range min");
 			rules.Must(p => !string.IsNullOrEmpty(p.LoanPurposesAllowed)).WithMessage("is not set").WithSucessMessage("Loan Purposes Allowed");
 			rules.Must(p => !string.IsNullOrEmpty(p.AcceptableUnderlyingValue)).WithMessage("is not set").WithSucessMessage("Acceptable Underlying Value");
 			rules.Must(p => !double.IsNaN(p.LoanInterestRateRangeMin)).WithMessage("is not set").WithSucessMessage("Loan Interest Rate Range Min");
 			rules.Must(p => !double.IsNaN(p.LoanInterestRateRangeMax)).WithMessage("is not set").WithSucessMessage("Loan Interest Rate Range Max");
-			rules.Must(p => !double.IsNaN(p.LoanInterestRateRangeMax) && !double.IsNaN(p.LoanInterestRateRangeMin) && p.LoanInterestRateRangeMax < p.LoanInterestRateRangeMin)
+			rules.Must(p => !double.IsNaN(p.LoanInterestRateRangeMax) && !double.IsNaN(p.LoanInterestRateRangeMin) && p.LoanInterestRateRangeMax >= p.LoanInterestRateRangeMin)
 				.WithMessage("loan interest rate range max should not be smaller than loan interest rate range min");
 			rules.Must(p => p.LoanProcess != null).WithMessage("is not set").WithSucessMessage("Loan Process");
 

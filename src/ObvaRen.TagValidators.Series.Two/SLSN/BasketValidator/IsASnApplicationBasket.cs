@@ -16,7 +16,7 @@ namespace ObvaRen.TagValidators.Series.Two
             this.validationRepository = validationRepository;
             this.siteToken = siteToken;
 
-            When(model => model.GetType() == typeof(SnProductWorkflowPath), () =>
+            When(model => model.GetType() == typeof(SnApplicationBasket), () =>
             {
                 RuleFor(model => model.SnApplicationId)
                   .Cascade(CascadeMode.StopOnFirstFailure)

@@ -74,6 +74,12 @@ namespace ObvaRen.TagValidators.Series.Two
 			return siteToken.GetSecurityContext().UserId != null;
 		}
 
+		bool ChildExist(EntityBase arg1)
+		{
+			var data = arg1 as Connection;
+			return validationRepository.GetFullItemById(data.ChildEntityID, "FinancialFlow", typeof(ObvaRen.Entities.Series.Two.PrimaryEntities.SLSN.FinancialFlow)) != null;
+		}
+
 		bool ParentExist(EntityBase arg1)
 		{
 			var data = arg1 as Connection;
