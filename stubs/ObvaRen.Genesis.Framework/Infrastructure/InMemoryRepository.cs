@@ -90,9 +90,11 @@ namespace ObvaRen.Genesis.Framework.Infrastructure
             return Connections(parentEntityName, parentEntityId, childEntityName, null, tags).Any();
         }
 
-        // The connection itself when Connection is asked for, else the entity at its parent end.
+        // The connection itself when Connection is asked for, else the entity at its parent end; no child id (e.g. nobody logged in) has no parent.
         public object GetParent(string childEntityName, string childEntityId, string parentEntityName, string[] tags, Type type)
         {
+            if (childEntityId == null)
+                return null;
             var connection = Connections(parentEntityName, null, childEntityName, childEntityId, tags).FirstOrDefault();
             if (connection == null || type == typeof(Connection))
                 return connection;
