@@ -3,7 +3,13 @@ using ObvaRen.Genesis.Framework.PDS.Entity;
 
 namespace ObvaRen.Entities.Series.Two.PrimaryEntities.PlatformDataService
 {
+    public class CountryInfo : EntityBase
+    {
+        public string DialingCode { get; set; }
+    }
+
     public class Person : EntityBase
     {
+        public string Email { get; set; }
     }
 }

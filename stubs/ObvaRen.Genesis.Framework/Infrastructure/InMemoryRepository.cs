@@ -20,14 +20,12 @@ namespace ObvaRen.Genesis.Framework.Infrastructure
             return items.Where(item => item.GetType().Name == entityName);
         }
 
-        private IEnumerable<Connection> Connections(string parentEntityName, string parentEntityId, string childEntityName, string childEntityId, string[] tags)
+        // The connections between the named ends, with one of the tags where tags are given, whose ids match.
+        private IEnumerable<Connection> Connections(string parentEntityName, string childEntityName, string[] tags, Func<Connection, bool> ids)
         {
             return items.OfType<Connection>().Where(connection =>
-                (parentEntityName == null || connection.ParentEntityName == parentEntityName) &&
-                (parentEntityId == null || connection.ParentEntityID == parentEntityId) &&
-                (childEntityName == null || connection.ChildEntityName == childEntityName) &&
-                (childEntityId == null || connection.ChildEntityID == childEntityId) &&
-                (tags == null || (connection.Tags ?? Array.Empty<string>()).Intersect(tags).Any()));
+                connection.ParentEntityName == parentEntityName && connection.ChildEntityName == childEntityName &&
+                (tags == null || (connection.Tags ?? Array.Empty<string>()).Intersect(tags).Any()) && ids(connection));
         }
 
         public EntityBase GetFullItemById(string itemId, string entityName, Type type)
@@ -72,28 +70,28 @@ namespace ObvaRen.Genesis.Framework.Infrastructure
 
         public bool IsConnectionExists(string parentEntityName, string parentEntityId, string childEntityName, string childEntityId)
         {
-            return Connections(parentEntityName, parentEntityId, childEntityName, childEntityId, null).Any();
+            return Connections(parentEntityName, childEntityName, null, connection => connection.ParentEntityID == parentEntityId && connection.ChildEntityID == childEntityId).Any();
         }
 
         public bool IsConnectionWithTagsExists(string parentEntityName, string parentEntityId, string childEntityName, string childEntityId, string[] tags)
         {
-            return Connections(parentEntityName, parentEntityId, childEntityName, childEntityId, tags).Any();
+            return Connections(parentEntityName, childEntityName, tags, connection => connection.ParentEntityID == parentEntityId && connection.ChildEntityID == childEntityId).Any();
         }
 
         public bool HasAParent(string childEntityName, string childEntityId, string parentEntityName, string[] tags)
         {
-            return Connections(parentEntityName, null, childEntityName, childEntityId, tags).Any();
+            return Connections(parentEntityName, childEntityName, tags, connection => connection.ChildEntityID == childEntityId).Any();
         }
 
         public bool HasAChild(string parentEntityName, string parentEntityId, string childEntityName, string[] tags)
         {
-            return Connections(parentEntityName, parentEntityId, childEntityName, null, tags).Any();
+            return Connections(parentEntityName, childEntityName, tags, connection => connection.ParentEntityID == parentEntityId).Any();
         }
 
         // The connection itself when Connection is asked for, else the entity at its parent end.
         public object GetParent(string childEntityName, string childEntityId, string parentEntityName, string[] tags, Type type)
         {
-            var connection = Connections(parentEntityName, null, childEntityName, childEntityId, tags).FirstOrDefault();
+            var connection = Connections(parentEntityName, childEntityName, tags, found => found.ChildEntityID == childEntityId).FirstOrDefault();
             if (connection == null || type == typeof(Connection))
                 return connection;
             return GetFullItemById(connection.ParentEntityID, connection.ParentEntityName, type);
@@ -101,7 +99,7 @@ namespace ObvaRen.Genesis.Framework.Infrastructure
 
         public IEnumerable<object> GetChildren(string parentEntityName, string parentEntityId, string childEntityName, string[] tags, Type type)
         {
-            var connections = Connections(parentEntityName, parentEntityId, childEntityName, null, tags).ToList();
+            var connections = Connections(parentEntityName, childEntityName, tags, connection => connection.ParentEntityID == parentEntityId).ToList();
             if (type == typeof(Connection))
                 return connections;
             return connections.Select(connection => GetFullItemById(connection.ChildEntityID, connection.ChildEntityName, type)).Where(child => child != null).ToList();

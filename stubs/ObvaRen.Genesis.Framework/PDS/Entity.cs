@@ -36,5 +36,7 @@ namespace ObvaRen.Genesis.Framework.PDS.Entity
         public string ChildEntityName { get; set; }
 
         public string ChildEntityID { get; set; }
+
+        public string[] EmbededInfo { get; set; }
     }
 }
