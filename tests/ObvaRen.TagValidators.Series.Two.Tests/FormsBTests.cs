@@ -108,6 +108,9 @@ namespace ObvaRen.TagValidators.Series.Two.Tests
                 Failures("ChangeOfBeneficiaryClauseActivityTagValidator", "ChangeOfBeneficiaryClauseActivity", "{" + first + ",'IsSecondBeneficiaryAdded':true}"));
             Assert.Equal(new[] { "FirstBeneficiaryPercentage: FirstBeneficiaryPercentage is not a valid percentage value" },
                 Failures("ChangeOfBeneficiaryClauseActivityTagValidator", "ChangeOfBeneficiaryClauseActivity", "{" + first + ",'FirstBeneficiaryPercentage':'101'}"));
+            // A beneficial owner titled OTHERS needs the other owner's details.
+            Assert.Empty(Failures("SwAppProcessBeneficialOwnerTagValidator", "SwAppProcessBeneficialOwner", "{'FBOTitle':'MR','AddSecondBeneficialOwner':'NO'}"));
+            Assert.Contains("FBOOtherSurname: Validation failed.", Failures("SwAppProcessBeneficialOwnerTagValidator", "SwAppProcessBeneficialOwner", "{'FBOTitle':'OTHERS','AddSecondBeneficialOwner':'NO'}"));
         }
     }
 }
