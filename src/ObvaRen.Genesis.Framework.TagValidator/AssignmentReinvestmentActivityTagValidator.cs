@@ -98,7 +98,7 @@ public class AssignmentReinvestmentActivityTagValidator : ITagSpecificValidator
                     {
                         if (!ValidatorHelpers.IsPercentValue(numberValue) || !ValidatorHelpers.IsNumberLengthValid(numberValue))
                         {
-                            failures.Add(new ValidationFailure("ExternalAndInternalFundValue", "ExternalAndInternalFundValue is invalid"));
+                            failures.Add(new ValidationFailure("EvbeRoEuroSecureValue", "EvbeRoEuroSecureValue is invalid"));
                         }
                     }
                 }
@@ -109,7 +109,7 @@ public class AssignmentReinvestmentActivityTagValidator : ITagSpecificValidator
                     {
                         if (!ValidatorHelpers.IsPositiveValue(numberValue) || !ValidatorHelpers.IsNumberLengthValid(numberValue))
                         {
-                            failures.Add(new ValidationFailure("ExternalAndInternalFundValue", "ExternalAndInternalFundValue is invalid"));
+                            failures.Add(new ValidationFailure("EvbeRoEuroSecureValue", "EvbeRoEuroSecureValue is invalid"));
                         }
                     }
                 }

@@ -19,7 +19,7 @@ namespace ObvaRen.TagValidators.Series.Two
             {
                 if (!ValidatorHelpers.IsLengthValid(contractNumber))
                 {
-                    validFailures.Add(new ValidationFailure("OtherNationality", $"Maximum character exceeded."));
+                    validFailures.Add(new ValidationFailure("ContractNumber", $"Maximum character exceeded."));
                 }
             }
             foreach (var textField in textRequiredFields)
@@ -108,7 +108,7 @@ namespace ObvaRen.TagValidators.Series.Two
                 }
                 if (!ValidatorHelpers.IsValidEmail(requestByEmailAddress))
                 {
-                    validFailures.Add(new ValidationFailure("Email", $"Invalid email address."));
+                    validFailures.Add(new ValidationFailure("RequestByEmailAddress", $"Invalid email address."));
                 }
                 if (!ValidatorHelpers.IsLengthValid(requestByEmailAddress))
                 {
