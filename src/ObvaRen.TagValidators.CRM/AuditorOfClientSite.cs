@@ -49,6 +49,12 @@ namespace ObvaRen.TagValidators.Series.Two
             var token = siteToken.GetSecurityContext();
             return token.UserId != null;
         }
+        private bool ParentExist(EntityBase arg1)
+        {
+            var reference = (Connection)arg1;
+            return validationRepository.GetItemById(reference.ParentEntityID, "ClientSite") != null;
+        }
+
         public override FluentValidation.Results.ValidationResult IsSatisfiedby(EntityBase entity) => Validate(entity);
     }
 }

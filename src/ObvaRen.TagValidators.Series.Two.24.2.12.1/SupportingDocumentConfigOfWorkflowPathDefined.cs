@@ -1,6 +1,5 @@
 using FluentValidation;
 using FluentValidation.Results;
-using Genesis.Enum;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 using ObvaRen.Entities.Series.Two.PrimaryEntities.PlatformDataService;
@@ -35,6 +34,12 @@ namespace ObvaRen.TagValidators.Series.Two
         private bool IsLoginUser(EntityBase arg1, string arg2)
         {
             return siteToken.GetSecurityContext().UserId != null;
+        }
+
+        private bool ChildEntityExist(EntityBase arg1)
+        {
+            var obj = arg1 as Connection;
+            return validationRepository.GetItemById(obj.ChildEntityID, "SupportingDocumentConfig") != null;
         }
 
         public override ValidationResult IsSatisfiedby(EntityBase entity)

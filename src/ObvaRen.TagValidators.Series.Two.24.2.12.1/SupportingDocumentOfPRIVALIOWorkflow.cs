@@ -1,4 +1,3 @@
-using Genesis.Enum;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 using ObvaRen.Entities.Series.Two.PrimaryEntities.PlatformDataService;
@@ -68,6 +67,18 @@ namespace ObvaRen.TagValidators.Series.Two
         private bool IsLoginUser(EntityBase arg1, string arg2)
         {
             return siteToken.GetSecurityContext().UserId != null;
+        }
+
+        private bool ChildEntityExist(EntityBase arg1)
+        {
+            var obj = arg1 as Connection;
+            return (SupportingDocument)validationRepository.GetFullItemById(obj.ChildEntityID, "SupportingDocument", typeof(SupportingDocument)) != null;
+        }
+
+        private bool ParentEntityExist(EntityBase arg1)
+        {
+            var obj = arg1 as Connection;
+            return validationRepository.GetItemById(obj.ParentEntityID, "PRIVALIOWorkflow") != null;
         }
 
         public override ValidationResult IsSatisfiedby(EntityBase entity)

@@ -178,4 +178,13 @@ namespace ObvaRen.Entities.Series.Two.Workflow
 
         public bool IsSecondPolicyHolderAdded { get; set; }
     }
+
+    public class SupportingDocument : EntityBase
+    {
+        public string Option { get; set; }
+    }
+
+    public class SupportingDocumentConfig : EntityBase
+    {
+    }
 }

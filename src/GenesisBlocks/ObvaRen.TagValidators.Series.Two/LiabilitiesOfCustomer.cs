@@ -3,9 +3,7 @@ using FluentValidation.Results;
 using ObvaRen.Entities.Series.Two.PrimaryEntities.PlatformDataService;
 using ObvaRen.Genesis.Framework.Infrastructure;
 using ObvaRen.Genesis.Framework.PDS.Entity;
-using ObvaRen.Genesis.Framework.PDS.Model;
 using ObvaRen.Genesis.Framework.PDS.TagValidator;
-using ObvaRen.Genesis.Framework.Processors;
 
 namespace ObvaRen.TagValidators.Series.Two
 {
@@ -48,6 +46,12 @@ namespace ObvaRen.TagValidators.Series.Two
         {
             var model = arg1 as Connection;
             return (Person)validationRepository.GetFullItemById(model.ParentEntityID, "Person", typeof(Person)) != null;
+        }
+
+        private bool ChildExist(EntityBase arg1)
+        {
+            var model = arg1 as Connection;
+            return (Liabilities)validationRepository.GetFullItemById(model.ChildEntityID, "Liabilities", typeof(Liabilities)) != null;
         }
 
         public override ValidationResult IsSatisfiedby(EntityBase? entity)

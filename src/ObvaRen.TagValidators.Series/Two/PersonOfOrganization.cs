@@ -40,6 +40,12 @@ namespace ObvaRen.TagValidators.Series.Two
         {
             return siteToken.GetSecurityContext().UserId != null;
         }
+        private bool ChildOrganizationExist(EntityBase arg1)
+        {
+            var connection = arg1 as Connection;
+            return validationRepository.GetFullItemById(connection.ChildEntityID, nameof(Organization), typeof(Organization)) is Organization;
+        }
+
         public override FluentValidation.Results.ValidationResult IsSatisfiedby(EntityBase entity)
         {
             return Validate(entity);

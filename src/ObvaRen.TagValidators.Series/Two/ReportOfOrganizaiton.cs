@@ -35,6 +35,18 @@ namespace ObvaRen.TagValidators.Series.Two
         {
             return siteToken.GetSecurityContext().UserId != null;
         }
+        private bool ParentReportInformationExist(EntityBase arg1)
+        {
+            var connection = arg1 as Connection;
+            return validationRepository.GetFullItemById(connection.ParentEntityID, nameof(ReportInformation), typeof(ReportInformation)) is ReportInformation;
+        }
+
+        private bool ChildOrganizationExist(EntityBase arg1)
+        {
+            var connection = arg1 as Connection;
+            return validationRepository.GetFullItemById(connection.ChildEntityID, nameof(Organization), typeof(Organization)) is Organization;
+        }
+
         public override FluentValidation.Results.ValidationResult IsSatisfiedby(EntityBase entity)
         {
             return Validate(entity);

@@ -73,6 +73,12 @@ namespace ObvaRen.TagValidators.Series.Two
             return (File)result != null;
         }
 
+        private bool SupportingDocumentExist(EntityBase arg1)
+        {
+            Connection connection = arg1 as Connection;
+            return (SupportingDocument)validationRepository.GetFullItemById(connection.ParentEntityID, "SupportingDocument", typeof(SupportingDocument)) != null;
+        }
+
         public override FluentValidation.Results.ValidationResult IsSatisfiedby(EntityBase entity)
         {
             return Validate(entity);

@@ -64,6 +64,12 @@ namespace ObvaRen.TagValidators.Series.Two
             return validationRepository.GetFullItemById(connection.ParentEntityID, "User", typeof(Entities.Series.Two.PrimaryEntities.Security.User)) as Entities.Series.Two.PrimaryEntities.Security.User != null;
         }
 
+        private bool ChildExist(EntityBase arg1)
+        {
+            var connection = arg1 as Connection;
+            return validationRepository.GetItemById(connection.ChildEntityID, "FinZalvalorBank") != null;
+        }
+
         public override FluentValidation.Results.ValidationResult IsSatisfiedby(EntityBase entity)
         {
             return Validate(entity);

@@ -62,9 +62,15 @@ namespace ObvaRen.TagValidators.Series.Two
 		private bool PersonExist(EntityBase arg1)
 		{
 			Connection entity = (Connection)arg1;
-			return (Entities.Person)validationRepository.GetFullItemById(entity.ParentEntityID, "Person", typeof(Entities.Person)) != null ? true : false;
+			return (Entities::Person)validationRepository.GetFullItemById(entity.ParentEntityID, "Person", typeof(Entities::Person)) != null ? true : false;
 
 		}
+		private bool ProductExist(EntityBase arg1)
+		{
+			Connection entity = (Connection)arg1;
+			return validationRepository.GetItemById(entity.ChildEntityID, "Product") != null;
+		}
+
 		public override ValidationResult IsSatisfiedby(EntityBase entity)
 		{
 			return (Validate(entity));

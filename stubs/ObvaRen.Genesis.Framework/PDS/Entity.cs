@@ -3,6 +3,8 @@ namespace ObvaRen.Genesis.Framework.PDS.Entity
 {
     public abstract class EntityBase
     {
+        public string CreatedBy { get; set; }
+
         public string ItemId { get; set; }
 
         public string[] Tags { get; set; }
@@ -20,6 +22,11 @@ namespace ObvaRen.Genesis.Framework.PDS.Entity
                 return (T)(object)value.ToString();
             return (T)Convert.ChangeType(value, Nullable.GetUnderlyingType(typeof(T)) ?? typeof(T));
         }
+    }
+
+    // The base of the platform's root entities (Person, ...).
+    public abstract class BlocksRootEntityBase : EntityBase
+    {
     }
 
     public class Connection : EntityBase

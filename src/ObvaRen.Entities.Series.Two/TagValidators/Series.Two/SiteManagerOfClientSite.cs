@@ -49,6 +49,12 @@ namespace ObvaRen.TagValidators.Series.Two
             return this.siteToken.GetSecurityContext().UserId != null;
         }
 
+        private bool ParentExist(EntityBase arg1)
+        {
+            Connection entity = arg1 as Connection;
+            return validationRepository.GetItemById(entity.ParentEntityID, "ClientSite") != null;
+        }
+
         #region Inherited Members
 
         public override ValidationResult IsSatisfiedby(EntityBase entity)

@@ -58,6 +58,12 @@ namespace ObvaRen.TagValidators.Series.Two
             return (File)this.validationRepository.GetFullItemById(model.ChildEntityID, nameof(File), typeof(File)) != null;
         }
 
+        private bool SignatoryInformationExist(EntityBase arg1)
+        {
+            Connection model = (arg1 as Connection);
+            return (SignatoryInformation)this.validationRepository.GetFullItemById(model.ParentEntityID, nameof(SignatoryInformation), typeof(SignatoryInformation)) != null;
+        }
+
         public override FluentValidation.Results.ValidationResult IsSatisfiedby(EntityBase entity)
         {
             return Validate(entity);

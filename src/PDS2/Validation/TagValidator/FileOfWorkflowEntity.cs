@@ -56,6 +56,12 @@ namespace ObvaRen.TagValidators.Series.Two
 
             return (File)this.validationRepository.GetFullItemById(model.ChildEntityID, nameof(File), typeof(File)) != null;
         }
+        private bool ChangeOfAddressExist(EntityBase arg1)
+        {
+            Connection model = (arg1 as Connection);
+            return (ChangeOfAddress)this.validationRepository.GetFullItemById(model.ParentEntityID, nameof(ChangeOfAddress), typeof(ChangeOfAddress)) != null;
+        }
+
         public override FluentValidation.Results.ValidationResult IsSatisfiedby(EntityBase entity)
         {
             return Validate(entity);

@@ -55,6 +55,12 @@ namespace ObvaRen.TagValidators.Series.Two
             return validationRepository.GetFullItemById(entity.ParentEntityID, "Person", typeof(ObvaRen.Entities.Series.Two.PrimaryEntities.PlatformDataService.Person)) != null;
         }
 
+        private bool PRIVALIOWorkflowExist(EntityBase arg1)
+        {
+            var entity = arg1 as Connection;
+            return validationRepository.GetItemById(entity.ChildEntityID, "PRIVALIOWorkflow") != null;
+        }
+
         public override FluentValidation.Results.ValidationResult IsSatisfiedby(EntityBase entity)
         {
             return Validate(entity);

@@ -55,6 +55,12 @@ namespace ObvaRen.TagValidators.Series.Two
             return validationRepository.GetFullItemById(entity.ParentEntityID, "Person", typeof(ObvaRen.Entities.Series.Two.PrimaryEntities.PlatformDataService.Person)) != null;
         }
 
+        private bool CountryExist(EntityBase arg1, string arg2)
+        {
+            var entity = arg1 as Connection;
+            return validationRepository.GetItemById(entity.ChildEntityID, "Country") != null;
+        }
+
         public override FluentValidation.Results.ValidationResult IsSatisfiedby(EntityBase entity)
         {
             return Validate(entity);
