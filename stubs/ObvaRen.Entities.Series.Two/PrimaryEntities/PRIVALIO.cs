@@ -44,5 +44,6 @@ namespace ObvaRen.Entities.Series.Two.PrimaryEntities.PRIVALIO
 
     public class PRIVALIOWorkflow : EntityBase
     {
+
     }
 }

@@ -18,9 +18,9 @@ namespace ObvaRen.TagValidators.Series.Two
             this.validationRepository = validationRepository;
             this.siteToken = siteToken;
 
-            this.When(model => model.GetType() == typeof(SignatoryInformation), () =>
+            this.When(model => model.GetType() == typeof(Connection), () =>
             {
-                RuleFor(model => ((SignatoryInformation)model).FirstName).Cascade(CascadeMode.StopOnFirstFailure).Must(IsLoginUser).WithMessage("You are not LoggedIn user");
+                RuleFor(model => ((Connection)model).ParentEntityID).Cascade(CascadeMode.StopOnFirstFailure).Must(IsLoginUser).WithMessage("You are not LoggedIn user");
                 RuleFor(model => ((Connection)model).ParentEntityID).Cascade(CascadeMode.StopOnFirstFailure).Must(IsConnectionAlreadyExist).WithMessage("Connection already exists");
                 RuleFor(model => ((Connection)model).ParentEntityID).Cascade(CascadeMode.StopOnFirstFailure).Must(IsParentChildNameValid).WithMessage("ParentName or ChildName is invalid for this Tag");
                 RuleFor(model => (Connection)model).Cascade(CascadeMode.StopOnFirstFailure).Must(NotSameId).WithMessage("Parent and child id are same");
@@ -56,6 +56,12 @@ namespace ObvaRen.TagValidators.Series.Two
             Connection model = (arg1 as Connection);
 
             return (File)this.validationRepository.GetFullItemById(model.ChildEntityID, nameof(File), typeof(File)) != null;
+        }
+
+        private bool SignatoryInformationExist(EntityBase arg1)
+        {
+            Connection model = (arg1 as Connection);
+            return (SignatoryInformation)this.validationRepository.GetFullItemById(model.ParentEntityID, nameof(SignatoryInformation), typeof(SignatoryInformation)) != null;
         }
 
         public override FluentValidation.Results.ValidationResult IsSatisfiedby(EntityBase entity)
