@@ -15,7 +15,7 @@ namespace ObvaRen.TagValidators.Series.Two
         {
             this.validationRepository = validationRepository;
             this.siteToken = siteToken;
-            When(model => model.GetType() == typeof(SnPlanning), () =>
+            When(model => model.GetType() == typeof(SnSurvey), () =>
             {
                 RuleFor(p => p.PersonId).Cascade(CascadeMode.Stop).Must(ValidatorHelpers.IsValid).WithMessage("ERR_MSG_REQUIRED").Must(ValidatorHelpers.IsString).WithMessage("ERR_MSG_STRING").Must(ValidatorHelpers.IsValidGuid).WithMessage("ERR_MSG_GUID_STRING");
 

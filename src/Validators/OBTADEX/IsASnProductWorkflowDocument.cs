@@ -4,7 +4,7 @@ using ObvaRen.Entities.Series.Two.PrimaryEntities.OBTADEX;
 using ObvaRen.Genesis.Framework.Infrastructure;
 using ObvaRen.Genesis.Framework.PDS.Entity;
 using ObvaRen.Genesis.Framework.PDS.TagValidator;
-using ValidatorHelpers = ObvaRen.Genesis.Framework.PDS.TagValidator.ValidationHelper;
+using ValidatorHelpers = ObvaRen.TagValidators.Series.Two.ValidatorHelpers;
 
 
 namespace ObvaRen.TagValidators.Series.Two

@@ -41,4 +41,9 @@ namespace ObvaRen.Genesis.Framework.PDS.TagValidator
 
         IEnumerable<object> GetChildren(string parentEntityName, string parentEntityId, string childEntityName, string[] tags, Type type);
     }
+
+    // Named by files (as an alias) that read nothing from it.
+    public class PermissionResult
+    {
+    }
 }

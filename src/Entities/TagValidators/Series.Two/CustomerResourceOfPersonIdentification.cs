@@ -49,7 +49,7 @@ namespace ObvaRen.TagValidators.Series.Two
         private bool ParentExist(EntityBase arg1)
         {
             var connection = arg1 as Connection;
-            return (Insure)validationRepository.GetFullItemById(connection.ParentEntityID, "PersonIdentification", typeof(Insure)) != null;
+            return (PersonIdentification)validationRepository.GetFullItemById(connection.ParentEntityID, "PersonIdentification", typeof(PersonIdentification)) != null;
         }
         public override FluentValidation.Results.ValidationResult IsSatisfiedby(EntityBase entity)
         {

@@ -62,6 +62,12 @@ namespace ObvaRen.TagValidators.Series.Two
             return validationRepository.GetFullItemById(model.ChildEntityID, "FixedAsset", typeof(FixedAsset)) as FixedAsset != null;
         }
 
+        bool ParentExist(EntityBase arg1)
+        {
+            var model = arg1 as Connection;
+            return validationRepository.GetFullItemById(model.ParentEntityID, "Liabilities", typeof(Liabilities)) as Liabilities != null;
+        }
+
         public override ValidationResult IsSatisfiedby(EntityBase entity)
         {
            

@@ -67,6 +67,11 @@ namespace ObvaRen.TagValidators.Series.Two
         {
             return siteToken.GetSecurityContext().UserId != null;
         }
+        private bool ChildExist(EntityBase arg1)
+        {
+            var connection = arg1 as Connection;
+            return validationRepository.GetFullItemById(connection.ChildEntityID, "InvestInsure", typeof(InvestInsure)) as InvestInsure != null;
+        }
         private bool ParentExist(EntityBase arg1)
         {
             var connection = arg1 as Connection;
