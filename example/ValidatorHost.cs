@@ -16,10 +16,10 @@ namespace ObvaRen.TagValidators.Series.Two.Example
         private static readonly Assembly Validators = typeof(ValidatorHelpers).Assembly;
         private static readonly Assembly Entities = Assembly.Load("ObvaRen.Entities.Series.Two");
 
-        // By full name, or by short name where that names one class.
+        // By full name, or by the end of it (short name, or namespace tail and name) where that names one class.
         private static Type Find(IEnumerable<Type> types, string name, string what)
         {
-            var found = types.Where(type => type.FullName == name || type.Name == name).ToList();
+            var found = types.Where(type => type.FullName == name || type.FullName.EndsWith("." + name)).ToList();
             if (found.Count == 1)
                 return found[0];
             if (found.Count == 0)

@@ -9,7 +9,7 @@ namespace ObvaRen.TagValidators.Series.Two.Tests
 
         [Theory]
         [InlineData("IsATag", "Tag", "{'Name':'t'}", "{'Name':''}", "Name: ERR_MSG_REQUIRED")]
-        [InlineData("IsALoan", "Loan", "{'Type':'Car','PaymentFrequency':'Monthly','Amount':1000}", "{'Type':'Car','PaymentFrequency':'Monthly','InterestRate':30}",
+        [InlineData("IsALoan", "SLSN.Loan", "{'Type':'Car','PaymentFrequency':'Monthly','Amount':1000}", "{'Type':'Car','PaymentFrequency':'Monthly','InterestRate':30}",
             "InterestRate: ERR_MSG_MAXIMUM_VALUE_TWENTY_FIVE")]
         [InlineData("IsASnApplicationBasket", "SnApplicationBasket", "{'SnApplicationId':'" + G + "','CategoryId':'" + G + "','Category':'c','SubCategory':'s'}",
             "{'SnApplicationId':'" + G + "','CategoryId':'" + G + "','Category':'c'}", "SubCategory: ERR_MSG_REQUIRED")]
@@ -23,7 +23,7 @@ namespace ObvaRen.TagValidators.Series.Two.Tests
         private static string Product(string changes)
         {
             var product = new Newtonsoft.Json.Linq.JObject();
-            foreach (var property in ValidatorHost.FindEntity("SOLTEDEXProduct").GetProperties())
+            foreach (var property in ValidatorHost.FindEntity("SLSN.SOLTEDEXProduct").GetProperties())
             {
                 var type = property.PropertyType;
                 if (type == typeof(string))
@@ -45,8 +45,8 @@ namespace ObvaRen.TagValidators.Series.Two.Tests
         [Fact]
         public void ProductRunsTheRulesOfAllThreeParts()
         {
-            Assert.Empty(Failures("IsASLNProduct", "SOLTEDEXProduct", Product("{}"), null, "u1"));
-            var failures = Failures("IsASLNProduct", "SOLTEDEXProduct",
+            Assert.Empty(Failures("IsASLNProduct", "SLSN.SOLTEDEXProduct", Product("{}"), null, "u1"));
+            var failures = Failures("IsASLNProduct", "SLSN.SOLTEDEXProduct",
                 Product("{'ProductShortCode':'','DeductibleRangeMin':5,'DeductibleRangeMax':2,'CareCommission':'','InsuredCivilProtectionMin':3,'Content':'bb'}"));
             // Modules/Series2 part (ConfigureRules)
             Assert.Contains(": is not set", failures);
@@ -60,7 +60,7 @@ namespace ObvaRen.TagValidators.Series.Two.Tests
             Assert.Equal(6, failures.Length);
         }
 
-        private const string Store = "{ 'Person': [ {'ItemId':'pe1'} ], 'Loan': [ {'ItemId':'lo1'}, {'ItemId':'lo9'} ], 'File': [ {'ItemId':'fi1'} ], 'Retirement': [ {'ItemId':'re1'} ], " +
+        private const string Store = "{ 'Person': [ {'ItemId':'pe1'} ], 'SLSN.Loan': [ {'ItemId':'lo1'}, {'ItemId':'lo9'} ], 'File': [ {'ItemId':'fi1'} ], 'SLSN.Retirement': [ {'ItemId':'re1'} ], " +
             "'FinancialFlow': [ {'ItemId':'ff1'} ], 'Connection': [ {'ItemId':'k1','ParentEntityName':'Person','ParentEntityID':'pe1','ChildEntityName':'Loan','ChildEntityID':'lo9'} ] }";
 
         [Fact]

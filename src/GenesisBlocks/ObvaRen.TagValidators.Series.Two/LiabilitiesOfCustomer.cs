@@ -51,7 +51,7 @@ namespace ObvaRen.TagValidators.Series.Two
         private bool ChildExist(EntityBase arg1)
         {
             var model = arg1 as Connection;
-            return (Liabilities)validationRepository.GetFullItemById(model.ChildEntityID, "Liabilities", typeof(Liabilities)) != null;
+            return validationRepository.GetItemById(model.ChildEntityID, "Liabilities") != null;
         }
 
         public override ValidationResult IsSatisfiedby(EntityBase? entity)

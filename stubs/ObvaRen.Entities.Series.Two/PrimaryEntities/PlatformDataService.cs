@@ -31,10 +31,6 @@ namespace ObvaRen.Entities.Series.Two.PrimaryEntities.PlatformDataService
     {
     }
 
-    public class Liabilities : EntityBase
-    {
-    }
-
     public class Organization : EntityBase
     {
     }
