@@ -19,7 +19,7 @@ namespace ObvaRen.TagValidators.Series.Two
             RuleFor(model => model.MaterialName).Cascade(FluentValidation.CascadeMode.StopOnFirstFailure).NotNull().NotEmpty().WithMessage("MaterialName require (IsValidMaterial)");
             RuleFor(model => model.MaterialUnit).Cascade(FluentValidation.CascadeMode.StopOnFirstFailure).NotNull().NotEmpty().WithMessage("MaterialUnit require (IsValidMaterial)");
             RuleFor(model => model.MaterialName).Must(name => { return name == null || name.Length <= 50; }).WithMessage("Material name length should not be greater than 50");
-            RuleFor(model => model.MaterialName).Cascade(FluentValidation.CascadeMode.StopOnFirstFailure).Must(IsValidMaterialDescription).WithMessage("Material description lenght should not be more than 256");
+            RuleFor(model => model.MaterialDescription).Cascade(FluentValidation.CascadeMode.StopOnFirstFailure).Must(IsValidMaterialDescription).WithMessage("Material description lenght should not be more than 256");
         }
 
         private bool IsLoginUser(EntityBase arg1, string arg2)

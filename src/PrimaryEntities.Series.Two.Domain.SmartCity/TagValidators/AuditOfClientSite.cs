@@ -30,6 +30,20 @@ namespace ObvaRen.TagValidators.Series.Two
                            .WithMessage("There is no file for this child id (AuditOfClientSite)");
         }
        
+        private bool ParentExist(EntityBase arg1)
+        {
+            var entity = arg1 as Connection;
+            var comparison =
+                _validationRepository.GetFullItemById(entity.ParentEntityID, "ClientSite", typeof(ClientSite)) as ClientSite;
+            return comparison != null;
+        }
+        private bool ChildExist(EntityBase arg1)
+        {
+            var entity = arg1 as Connection;
+            var comparison =
+                _validationRepository.GetFullItemById(entity.ChildEntityID, "Audit", typeof(Audit)) as Audit;
+            return comparison != null;
+        }
         private bool NotSameId(EntityBase arg1)
         {
             var entity = arg1 as Connection;

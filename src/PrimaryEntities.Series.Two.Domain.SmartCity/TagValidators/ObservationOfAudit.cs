@@ -37,6 +37,13 @@ namespace ObvaRen.TagValidators.Series.Two
                 _validationRepository.GetFullItemById(entity.ChildEntityID, "Observation", typeof(Observation)) as Observation;
             return comparison != null;
         }       
+        private bool ParentExist(EntityBase arg1)
+        {
+            var entity = arg1 as Connection;
+            var comparison =
+                _validationRepository.GetFullItemById(entity.ParentEntityID, "Audit", typeof(Audit)) as Audit;
+            return comparison != null;
+        }
         private bool NotSameId(EntityBase arg1)
         {
             var entity = arg1 as Connection;

@@ -35,6 +35,13 @@ namespace ObvaRen.TagValidators.Series.Two
                 _validationRepository.GetFullItemById(entity.ChildEntityID, "SiteMap", typeof(SiteMap)) as SiteMap;
             return comparison != null;
         }
+        private bool ParentExist(EntityBase arg1)
+        {
+            var entity = arg1 as Connection;
+            var comparison =
+                _validationRepository.GetFullItemById(entity.ParentEntityID, "Audit", typeof(Audit)) as Audit;
+            return comparison != null;
+        }
         private bool NotSameId(EntityBase arg1)
         {
             var entity = arg1 as Connection;

@@ -34,6 +34,13 @@ namespace ObvaRen.TagValidators.Series.Two
             return childEntity != null;
         }
 
+        private bool ParentExist(EntityBase arg1)
+        {
+            Connection request = arg1 as Connection;
+            var parentEntity = validationRepository.GetFullItemById(request.ParentEntityID, "Audit", typeof(Audit)) as Audit;
+            return parentEntity != null;
+        }
+
         private bool NotSameId(EntityBase arg1)
         {
             Connection request = arg1 as Connection;
