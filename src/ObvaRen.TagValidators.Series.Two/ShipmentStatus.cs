@@ -11,6 +11,7 @@ namespace ObvaRen.TagValidators.Series.Two
         Canceled,
         Reject,
         UnApproved,
-        ForcefullyCompleted
+        ForcefullyCompleted,
+        NoShow
     }
 }

@@ -103,5 +103,16 @@ namespace ObvaRen.TagValidators.Series.Two.Tests
             Assert.Empty(Run("IsValidDraftedShipment", "Shipment", "{'Tags':['Is-Drafted']}", user: null));
             Assert.Empty(Run("IsValidGdprContent", "GdprContent", "{'TermAndConditionType':'t','SiteId':'s1'}", user: null));
         }
+
+        [Fact]
+        public void ShipmentWaitingOrNoShowIsNotUpdated()
+        {
+            const string store = "{ '" + SC + "Shipment': [ {'ItemId':'w','Status':2}, {'ItemId':'n','Status':10}, {'ItemId':'a','Status':0} ] }";
+            const string guid = "3f2504e0-4f89-11d3-9a0c-0305e82c3301";
+            const string shipment = "'ShipmentNumber':'S-1','OrganizationName':'Org','SiteName':'Site','SiteId':'" + guid + "','Slot':['08:00'],'VehicleNumber':'V1','UnloadingZoneId':'" + guid + "','UnloadingZoneName':'Zone'";
+            Assert.Empty(Run("IsValidShipment", "Shipment", "{'ItemId':'a'," + shipment + "}", store));
+            Assert.Equal(new[] { ": Shipment is not allowed to update." }, Run("IsValidShipment", "Shipment", "{'ItemId':'w'," + shipment + "}", store));
+            Assert.Equal(new[] { ": Shipment is not allowed to update." }, Run("IsValidShipment", "Shipment", "{'ItemId':'n'," + shipment + "}", store));
+        }
     }
 }
