@@ -1,5 +1,6 @@
 using FluentValidation;
 using FluentValidation.Results;
+using Genesis.Enum;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 using ObvaRen.Entities.Series.Two.PrimaryEntities.PlatformDataService;

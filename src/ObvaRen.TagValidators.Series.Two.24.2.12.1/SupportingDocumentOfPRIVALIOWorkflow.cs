@@ -1,3 +1,4 @@
+using Genesis.Enum;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 using ObvaRen.Entities.Series.Two.PrimaryEntities.PlatformDataService;

@@ -1,3 +1,4 @@
+using ObvaRen.Genesis.Framework.PDS.Entity.CustomAuditLogDataModel.PersonContactInfoAuditLogSubDataModel;
 using System;
 using System.Linq;
 using StaticData = ObvaRen.TagValidators.Series.Two.StaticData;

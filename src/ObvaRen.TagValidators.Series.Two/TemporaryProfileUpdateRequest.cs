@@ -1,5 +1,6 @@
 using FluentValidation;
 using ObvaRen.Entities.Series.Two.PrimaryEntities.PlatformDataService;
+using ObvaRen.Genesis.Framework.Entity;
 using ObvaRen.Genesis.Framework.Infrastructure;
 using ObvaRen.Genesis.Framework.PDS.Entity;
 using ObvaRen.Genesis.Framework.PDS.TagValidator;

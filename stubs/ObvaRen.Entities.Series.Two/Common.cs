@@ -1,7 +1,8 @@
-// Stand-in for the platform's entity classes (not in this repository): the namespace of entity types shared across series, which a file imports but reads nothing from.
+// Stand-in for the platform's entity classes (not in this repository): the namespace ObvaRen.Entities.Common, which files import without using any of its types.
 namespace ObvaRen.Entities.Common
 {
-    public static class CommonEntities
+    // A namespace of a referenced assembly exists for the compiler only through a type in it.
+    internal static class NamespaceMarker
     {
     }
 }

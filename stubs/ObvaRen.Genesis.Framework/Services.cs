@@ -1,8 +1,8 @@
-// Stand-in for the Genesis framework (not in this repository): the Services namespace, which validators import without using its types.
+// Stand-in for the Genesis framework (not in this repository): the namespace ObvaRen.Genesis.Framework.Services, which files import without using any of its types.
 namespace ObvaRen.Genesis.Framework.Services
 {
-    // The files import this namespace but use none of its types; an internal type makes the namespace exist.
-    internal static class ImportedNamespace
+    // A namespace of a referenced assembly exists for the compiler only through a type in it.
+    internal static class NamespaceMarker
     {
     }
 }

@@ -1,7 +1,8 @@
-// Stand-in for the Genesis framework (not in this repository): the namespace of its utilities, which the files import but call nothing from.
+// Stand-in for the Genesis framework (not in this repository): the namespace ObvaRen.Genesis.Framework.Utilites, which files import without using any of its types.
 namespace ObvaRen.Genesis.Framework.Utilites
 {
-    public static class Utilities
+    // A namespace of a referenced assembly exists for the compiler only through a type in it.
+    internal static class NamespaceMarker
     {
     }
 }

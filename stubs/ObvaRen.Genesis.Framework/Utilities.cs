@@ -1,7 +1,8 @@
-// Stand-in for the Genesis framework (not in this repository): the utilities namespace, which files import but take no type from.
+// Stand-in for the Genesis framework (not in this repository): the namespace ObvaRen.Genesis.Framework.Utilities, which files import without using any of its types.
 namespace ObvaRen.Genesis.Framework.Utilities
 {
-    internal static class Namespace
+    // A namespace of a referenced assembly exists for the compiler only through a type in it.
+    internal static class NamespaceMarker
     {
     }
 }

@@ -3,7 +3,9 @@ using FluentValidation.Results;
 using ObvaRen.Entities.Series.Two.PrimaryEntities.PlatformDataService;
 using ObvaRen.Genesis.Framework.Infrastructure;
 using ObvaRen.Genesis.Framework.PDS.Entity;
+using ObvaRen.Genesis.Framework.PDS.Model;
 using ObvaRen.Genesis.Framework.PDS.TagValidator;
+using ObvaRen.Genesis.Framework.Processors;
 
 namespace ObvaRen.TagValidators.Series.Two
 {

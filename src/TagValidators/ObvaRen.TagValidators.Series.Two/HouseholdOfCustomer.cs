@@ -4,6 +4,7 @@ namespace ObvaRen.TagValidators.Series.Two
     using Microsoft.Extensions.Logging;
     using ObvaRen.Entities.Series.Two.PrimaryEntities.PlatformDataService;
     using ObvaRen.Genesis.Framework.Infrastructure;
+    using ObvaRen.Genesis.Framework.PDS.Enums;
     using ObvaRen.Genesis.Framework.PDS.TagValidator;
 
     using Connection = ObvaRen.Genesis.Framework.PDS.Entity.Connection;

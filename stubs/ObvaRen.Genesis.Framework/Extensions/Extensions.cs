@@ -1,7 +1,7 @@
-// Stand-in for the Genesis framework (not in this repository): the extensions namespace, which the files import but call nothing in.
+// Stand-in for the Genesis framework (not in this repository): the namespace ObvaRen.Genesis.Framework.Extensions, which files import without using any of its types.
 namespace ObvaRen.Genesis.Framework.Extensions
 {
-    // A namespace exists for the compiler only through a type in it.
+    // A namespace of a referenced assembly exists for the compiler only through a type in it.
     internal static class NamespaceMarker
     {
     }

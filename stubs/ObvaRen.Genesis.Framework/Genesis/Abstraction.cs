@@ -1,6 +1,7 @@
-// Stand-in for the Genesis framework (not in this repository): the abstraction namespace that IntermediaryDeclaration.cs imports; it uses none of its types, so it holds only a marker that makes the namespace exist.
+// Stand-in for the Genesis framework (not in this repository): the namespace Genesis.Framework.Abstraction, which files import without using any of its types.
 namespace Genesis.Framework.Abstraction
 {
+    // A namespace of a referenced assembly exists for the compiler only through a type in it.
     internal static class NamespaceMarker
     {
     }

@@ -1,6 +1,7 @@
-// Stand-in for the Genesis framework (not in this repository): the security context namespace that IsASnAdvisorPromotion imports; it uses none of its types (the provider is in Infrastructure), so it holds only a marker that makes the namespace exist.
+// Stand-in for the Genesis framework (not in this repository): the namespace ObvaRen.Genesis.Framework.Infrastructure.Context, which files import without using any of its types.
 namespace ObvaRen.Genesis.Framework.Infrastructure.Context
 {
+    // A namespace of a referenced assembly exists for the compiler only through a type in it.
     internal static class NamespaceMarker
     {
     }

@@ -1,7 +1,7 @@
-// Stand-in for the Genesis framework (not in this repository): the PDS.Core namespace, which files import without using any of its types.
+// Stand-in for the Genesis framework (not in this repository): the namespace ObvaRen.Genesis.Framework.PDS.Core, which files import without using any of its types.
 namespace ObvaRen.Genesis.Framework.PDS.Core
 {
-    // A namespace of a referenced assembly exists only through a type in it; nothing outside this assembly sees this one.
+    // A namespace of a referenced assembly exists for the compiler only through a type in it.
     internal static class NamespaceMarker
     {
     }

@@ -1,7 +1,7 @@
-// Stand-in for the Genesis framework (not in this repository): the system reserved entities namespace, which the files import but use nothing in.
+// Stand-in for the Genesis framework (not in this repository): the namespace ObvaRen.Genesis.Framework.PDS.SystemReservedEntities, which files import without using any of its types.
 namespace ObvaRen.Genesis.Framework.PDS.SystemReservedEntities
 {
-    // A namespace exists for the compiler only through a type in it.
+    // A namespace of a referenced assembly exists for the compiler only through a type in it.
     internal static class NamespaceMarker
     {
     }

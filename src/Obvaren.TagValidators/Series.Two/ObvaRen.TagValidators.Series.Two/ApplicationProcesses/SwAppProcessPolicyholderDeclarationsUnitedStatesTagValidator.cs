@@ -1,4 +1,5 @@
 using FluentValidation.Results;
+using Helpers;
 using ObvaRen.Genesis.Framework.PDS.Entity;
 using ObvaRen.Genesis.Framework.PDS.TagValidator;
 

@@ -1,0 +1,8 @@
+// Stand-in for the Genesis framework (not in this repository): the namespace Genesis.Enum, which files import without using any of its types.
+namespace Genesis.Enum
+{
+    // A namespace of a referenced assembly exists for the compiler only through a type in it.
+    internal static class NamespaceMarker
+    {
+    }
+}
