@@ -73,6 +73,11 @@ namespace ObvaRen.TagValidators.Series.Two
             var connectionObj = arg1 as Connection;
             return validationRepository.GetFullItemById<Person>(connectionObj.ParentEntityID, nameof(Person), typeof(Person)) != null;
         }
+        private bool PRIVALIOWorkflowExist(EntityBase arg1)
+        {
+            var connectionObj = arg1 as Connection;
+            return validationRepository.GetFullItemById<PRIVALIOWorkflow>(connectionObj.ChildEntityID, nameof(PRIVALIOWorkflow), typeof(PRIVALIOWorkflow)) != null;
+        }
         public override FluentValidation.Results.ValidationResult IsSatisfiedby(EntityBase entity)
         {
             return Validate(entity);

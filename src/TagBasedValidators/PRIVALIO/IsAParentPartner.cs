@@ -12,9 +12,9 @@ namespace ObvaRen.TagValidators.Series.Two.TagBasedValidators.PRIVALIO
     public class IsAParentPartner : ITagSpecificValidator<PRIVALIOOrganization>
     {
         private readonly IValidationRepository _validationRepository;
-        private readonly Genesis.Infrastructure.ISecurityContextProvider _siteToken;
+        private readonly Genesis::Infrastructure.ISecurityContextProvider _siteToken;
 
-        public IsAParentPartner(IValidationRepository validationRepository, Genesis.Infrastructure.ISecurityContextProvider siteToken)
+        public IsAParentPartner(IValidationRepository validationRepository, Genesis::Infrastructure.ISecurityContextProvider siteToken)
         {
             _validationRepository = validationRepository;
             _siteToken = siteToken; 

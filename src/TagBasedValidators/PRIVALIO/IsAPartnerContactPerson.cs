@@ -13,9 +13,9 @@ namespace ObvaRen.TagValidators.Series.Two.TagBasedValidators.PRIVALIO
     public class IsAPartnerContactPerson : ITagSpecificValidator<Person>
     {
         private readonly IValidationRepository _validationRepository;
-        private readonly Genesis.Infrastructure.ISecurityContextProvider _siteToken;
+        private readonly Genesis::Infrastructure.ISecurityContextProvider _siteToken;
         
-        public IsAPartnerContactPerson(IValidationRepository validationRepository, Genesis.Infrastructure.ISecurityContextProvider siteToken)
+        public IsAPartnerContactPerson(IValidationRepository validationRepository, Genesis::Infrastructure.ISecurityContextProvider siteToken)
         {
             _validationRepository = validationRepository;
             _siteToken = siteToken; 

@@ -11,8 +11,8 @@ namespace ObvaRen.TagValidators.Series.Two.TagBasedValidators.PRIVALIO
     public class IsASLPCAnnouncementTagValidation : ITagSpecificValidator<PRIVALIOAnnouncement>
     {
         private readonly IValidationRepository _validationRepository;
-        private readonly Genesis.Infrastructure.ISecurityContextProvider _siteToken;
-        public IsASLPCAnnouncementTagValidation(IValidationRepository validationRepository, Genesis.Infrastructure.ISecurityContextProvider siteToken)
+        private readonly Genesis::Infrastructure.ISecurityContextProvider _siteToken;
+        public IsASLPCAnnouncementTagValidation(IValidationRepository validationRepository, Genesis::Infrastructure.ISecurityContextProvider siteToken)
         {
             _validationRepository = validationRepository;
             _siteToken = siteToken;

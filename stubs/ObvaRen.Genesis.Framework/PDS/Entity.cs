@@ -3,6 +3,8 @@ namespace ObvaRen.Genesis.Framework.PDS.Entity
 {
     public abstract class EntityBase
     {
+        public string CreatedBy { get; set; }
+
         public string ItemId { get; set; }
 
         public string[] Tags { get; set; }

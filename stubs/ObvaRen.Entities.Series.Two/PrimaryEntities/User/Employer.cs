@@ -1,0 +1,8 @@
+// Stand-in for the platform's entity classes (not in this repository): the namespace ObvaRen.Entities.Series.Two.PrimaryEntities.User.Employer, which files import without using anything from it.
+namespace ObvaRen.Entities.Series.Two.PrimaryEntities.User.Employer
+{
+    // Gives the namespace a type so that the files' using directive resolves; nothing reads it.
+    internal static class NamespaceMarker
+    {
+    }
+}
