@@ -123,7 +123,7 @@ namespace ObvaRen.TagValidators.Series.Two
                  {
                      if (dob != null)
                      {
-                         if (dob != default(DateTime) && ValidatorHelpers.IsValidDate(dob))
+                         if (dob != default(DateTime) && !ValidatorHelpers.IsValidDate(dob))
                          {
                              context.AddFailure("INVALID_DATE_FORMAT");
                          }
