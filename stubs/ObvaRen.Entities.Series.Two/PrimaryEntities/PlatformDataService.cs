@@ -17,7 +17,11 @@ namespace ObvaRen.Entities.Series.Two.PrimaryEntities.PlatformDataService
 
     public class CountryInfo : EntityBase
     {
+        public string Code { get; set; }
+
         public string DialingCode { get; set; }
+
+        public string Name { get; set; }
     }
 
     public class EntitySecurityPermissionsArchive : EntityBase
@@ -39,9 +43,17 @@ namespace ObvaRen.Entities.Series.Two.PrimaryEntities.PlatformDataService
     {
         public string AddressLine1 { get; set; }
 
+        public string CompanyId { get; set; }
+
+        public string CompanyName { get; set; }
+
+        public string Country { get; set; }
+
         public string CustomerId { get; set; }
 
         public DateTime DateOfBirth { get; set; }
+
+        public string Department { get; set; }
 
         public string Designation { get; set; }
 
@@ -49,7 +61,11 @@ namespace ObvaRen.Entities.Series.Two.PrimaryEntities.PlatformDataService
 
         public string Email { get; set; }
 
+        public Guid EpwCompanyId { get; set; }
+
         public string FirstName { get; set; }
+
+        public bool IsPrimaryContact { get; set; }
 
         public string LastName { get; set; }
 
@@ -57,7 +73,13 @@ namespace ObvaRen.Entities.Series.Two.PrimaryEntities.PlatformDataService
 
         public string MarketName { get; set; }
 
+        public string MobileCountryCode { get; set; }
+
         public string Nationality { get; set; }
+
+        public string Organization { get; set; }
+
+        public string OrganizationId { get; set; }
 
         public string PhoneNumber { get; set; }
 
