@@ -1,4 +1,3 @@
-using FluentValidation;
 using FluentValidation.Results;
 using ObvaRen.Entities.Series.Two.PrimaryEntities;
 using ObvaRen.Entities.Series.Two.PrimaryEntities.SLSN;

@@ -1,4 +1,3 @@
-using FluentValidation;
 using ObvaRen.Entities.Series.Two.PrimaryEntities.PlatformDataService;
 using ObvaRen.Genesis.Framework.Infrastructure;
 using ObvaRen.Genesis.Framework.PDS.Entity;
