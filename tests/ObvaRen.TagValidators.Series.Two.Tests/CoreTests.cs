@@ -20,7 +20,6 @@ namespace ObvaRen.TagValidators.Series.Two.Tests
             Assert.Equal(new[] { failure }, Failures(validator, entity, bad));
         }
 
-        private const string Long = "xxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxx";
 
         [Fact]
         public void ConnectionNeedsBothEndsStoredAndTagged()

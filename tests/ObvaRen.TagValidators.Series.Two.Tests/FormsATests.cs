@@ -4,7 +4,6 @@ namespace ObvaRen.TagValidators.Series.Two.Tests
 {
     public class FormsATests
     {
-        private static readonly string Long = new string('x', 251);
 
         // One row per shape: a field list checked for length, a Lux form's required field, a typed form over
         // SupplementaryFormG, a table of rules per field, and required fields of an assignee.

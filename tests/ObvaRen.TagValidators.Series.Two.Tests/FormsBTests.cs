@@ -4,7 +4,6 @@ namespace ObvaRen.TagValidators.Series.Two.Tests
 {
     public class FormsBTests
     {
-        private static readonly string Long = new string('x', 251);
 
         public static TheoryData<string, string, string, string, string> Shapes => new()
         {

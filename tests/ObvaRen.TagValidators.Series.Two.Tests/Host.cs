@@ -5,6 +5,9 @@ namespace ObvaRen.TagValidators.Series.Two.Tests
     // Runs a validator as the example host does and returns "Property: message" per failure.
     public static class Host
     {
+        // One character past the 250 that the text-length checks allow.
+        public const string Long = "xxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxxx";
+
         public static string[] Failures(string validator, string entity, string json, string store = null, string user = null, params string[] roles)
         {
             var result = ValidatorHost.Validate(validator, entity, json.Replace('\'', '"'), store?.Replace('\'', '"'), user, roles);
