@@ -1586,6 +1586,8 @@ namespace ObvaRen.Entities.Series.Two.Workflow
 
         public string BCFirstBeneficiaryRelationToPolicyholder2nd { get; set; }
 
+        public string BCFirstBeneficiaryRelationToPolicyholder3rd { get; set; }
+
         public string BCFirstBeneficiaryRelationToPolicyholder4th { get; set; }
 
         public string BCFirstBeneficiarySalutation { get; set; }

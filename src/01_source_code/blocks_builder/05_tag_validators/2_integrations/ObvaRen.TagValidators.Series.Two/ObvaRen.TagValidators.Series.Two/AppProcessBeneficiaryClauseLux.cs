@@ -55,6 +55,7 @@ namespace ObvaRen.TagValidators.Series.Two
             DateTime BCFirstBeneficiaryBirthOrIncorporationDate3rd = JsonHelpers.GetValue<DateTime>(entity, "BCFirstBeneficiaryBirthOrIncorporationDate3rd");
             string BCFirstBeneficiaryBirthPlace3rd = JsonHelpers.GetValue<string>(entity, "BCFirstBeneficiaryBirthPlace3rd");
             string BCRelation3rd = JsonHelpers.GetValue<string>(entity, "BCRelation3rd");
+            string BCFirstBeneficiaryRelationToPolicyholder3rd = JsonHelpers.GetValue<string>(entity, "BCFirstBeneficiaryRelationToPolicyholder3rd");
             string BCFirstBeneficiarySubsidiaryBeneficiary3rd = JsonHelpers.GetValue<string>(entity, "BCFirstBeneficiarySubsidiaryBeneficiary3rd");
             string BCAddAnotherBeneficiary3rd = JsonHelpers.GetValue<string>(entity, "BCAddAnotherBeneficiary3rd");
             string BCFirstBeneficiarySalutation4th = JsonHelpers.GetValue<string>(entity, "BCFirstBeneficiarySalutation4th");
@@ -354,6 +355,13 @@ namespace ObvaRen.TagValidators.Series.Two
                 if (string.IsNullOrEmpty(BCRelation3rd) || !ValidatorHelpers.IsTextLengthValid(BCRelation3rd))
                 {
                     failures.Add(new ValidationFailure("BCRelation3rd", "Validation failed."));
+                }
+            }
+            
+            if (BCProfessionalOrigin && BCAddAnotherBeneficiary == "YES" && BCAddAnotherBeneficiary2nd == "YES") {
+                if (string.IsNullOrEmpty(BCFirstBeneficiaryRelationToPolicyholder3rd) || !ValidatorHelpers.IsTextLengthValid(BCFirstBeneficiaryRelationToPolicyholder3rd))
+                {
+                    failures.Add(new ValidationFailure("BCFirstBeneficiaryRelationToPolicyholder3rd", "Validation failed."));
                 }
             }
             
