@@ -32,13 +32,13 @@ public class DeclarationOfTheIntermediaryActivityTagValidator:ITagSpecificValida
             }
         }
         var itemIntermediaryDate = JsonHelpers.GetValue<string>(entity, "IntermediaryDateTime");
-        if((itemIntermediaryDate!=null?Convert.ToDateTime(itemIntermediaryDate).Date:DateTime.Today)>DateTime.Today)
+        if((DateTime.TryParse(itemIntermediaryDate, out var intermediaryDate)?intermediaryDate.Date:DateTime.Today)>DateTime.Today)
             {
                     validationFailures.Add(new ValidationFailure("InvalidDate","Date should not be future date" ));
             }
 
      var itemCustodianAssetManagerDate = JsonHelpers.GetValue<string>(entity, "CustodianAssetManagerDateTime");
-        if((itemCustodianAssetManagerDate!=null?Convert.ToDateTime(itemCustodianAssetManagerDate).Date:DateTime.Today)>DateTime.Today)
+        if((DateTime.TryParse(itemCustodianAssetManagerDate, out var custodianAssetManagerDate)?custodianAssetManagerDate.Date:DateTime.Today)>DateTime.Today)
             {
                     validationFailures.Add(new ValidationFailure("InvalidDate","Date should not be future date" ));
             }
