@@ -46,7 +46,7 @@ namespace ObvaRen.TagValidators.Series.Two {
             foreach (var item in DOBValidationProperties)
             {
                 string? dobValue = JsonHelpers.GetValue<string>(entity, item);
-                DateTime? dob = dobValue != null ? Convert.ToDateTime(dobValue).Date : null;
+                DateTime? dob = dobValue != null && DateTime.TryParse(dobValue, out var parsedDob) ? parsedDob.Date : null;
                 DateTime today = DateTime.Today;
                 if ((dob ?? today) >= today)
                 {
