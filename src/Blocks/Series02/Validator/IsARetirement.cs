@@ -21,7 +21,7 @@ namespace ObvaRen.TagValidators.Series.Two
                 this.RuleFor(p => p.Title).Cascade(CascadeMode.StopOnFirstFailure)
                 .Must(ValidatorHelpers.IsValid).WithMessage("ERR_MSG_REQUIRED")
                 .Must(ValidatorHelpers.IsLengthMinOne).WithMessage("ERR_MSG_MIN_LENGTH_ONE")
-               .Must(ValidatorHelpers.IsLengthMaxFifty).WithMessage("ERR_MSG_MAX_LENGTH_FIFTY").When(p => !string.IsNullOrEmpty(p.Title));
+               .Must(ValidatorHelpers.IsLengthMaxFifty).WithMessage("ERR_MSG_MAX_LENGTH_FIFTY").When(p => !string.IsNullOrEmpty(p.Title), ApplyConditionTo.CurrentValidator);
 
                 this.RuleFor(p => p.ContractNumber).Cascade(CascadeMode.StopOnFirstFailure)
                .Must(ValidatorHelpers.IsLengthMinOne).WithMessage("ERR_MSG_MIN_LENGTH_ONE")
