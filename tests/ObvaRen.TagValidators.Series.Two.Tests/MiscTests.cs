@@ -85,6 +85,9 @@ namespace ObvaRen.TagValidators.Series.Two.Tests
             Assert.Empty(Failures("GCDepositAmount", "ConstructionCompany", company, store, "u1", "admin"));
             Assert.Equal(new[] { ": Validation Failed :Your role is not sufficient for updating deposit amount and available deposit amount" },
                 Failures("GCDepositAmount", "ConstructionCompany", company, store, "u1", "customer"));
+            Assert.Equal(new[] { ": Validation Failed :Your role is not sufficient for updating deposit amount and available deposit amount" },
+                Failures("GCDepositAmount", "ConstructionCompany", company.Replace("200", "100"), store, "u1", "customer"));
+            Assert.Empty(Failures("GCDepositAmount", "ConstructionCompany", company.Replace("cc1", "cc9"), store, "u1", "customer"));
             const string partner = "'CompanyName':'Acme','Email':'a@b.c','ContactNumber':'1','ContactPersonEmail':'c@b.c','ContactPerson':'Jo','Street':'Main','City':'Bern','Country':'CH','ZipCode':3000";
             Assert.Empty(Failures("GCSalesPartner", "SalesPartnerCompany", "{" + partner + ",'ItemId':'sp1','SalesPartnerNr':'SP-1'}", store));
             Assert.Equal(new[] { ": Validation Failed : Sales Partner NR Doesn't Map With Item Id OR Duplicate Sales Partner NR. Cannot Create A Sales Partner" },

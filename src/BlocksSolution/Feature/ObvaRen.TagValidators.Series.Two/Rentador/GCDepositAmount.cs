@@ -109,7 +109,8 @@ namespace ObvaRen.TagValidators.Series.Two
 			if (System.Array.IndexOf(siteToken.GetSecurityContext().Roles.ToArray(), "customer") > -1)
 			{
 				var itemFromDb = (ConstructionCompany)validationRepository.GetFullItemById(((BlocksRootEntityBase)constructionCompany).ItemId, "ConstructionCompany", typeof(ConstructionCompany));
-				if (constructionCompany.DepositeAmount != itemFromDb.DepositeAmount)
+				if (itemFromDb != null && (constructionCompany.DepositeAmount != itemFromDb.DepositeAmount ||
+					constructionCompany.AvailableDepositAmount != itemFromDb.AvailableDepositAmount))
 				{
 					return false;
 				}
