@@ -284,6 +284,9 @@ if(fBOTitle == "OTHERS" && string.IsNullOrEmpty(fBOTINOne)){
 	}
 
 
+}
+
+if(fBOTitle == "OTHERS"){
 	if(!isFBOTINConfirmed){
 		// FBOTINTwoCountry : Is required FBOTINTwoCountry has value.
 		if (!string.IsNullOrEmpty(fBOTINTwoCountry))
@@ -582,7 +585,7 @@ if (addSecondBeneficialOwner == "YES")
 			        errors.Add(new ValidationFailure("SBOTINThree", "Validation failed."));
 			    }
 
-			    if(!string.IsNullOrEmpty(sBOTINThree)){
+			    if(string.IsNullOrEmpty(sBOTINThree)){
 			        // SBOTINThreeReason : Is required | Max length is validation as string length 
 			        if (string.IsNullOrEmpty(sBOTINThreeReason) || !sBOTINThreeReason.IsTextLengthValid())
 			        {
@@ -620,7 +623,7 @@ if (addSecondBeneficialOwner == "YES")
 			        errors.Add(new ValidationFailure("SBOTINFour", "Validation failed."));
 			    }
 
-			    if(!string.IsNullOrEmpty(sBOTINFour)){
+			    if(string.IsNullOrEmpty(sBOTINFour)){
 			        // SBOTINFourReason : Is required | Max length is validation as string length 
 			        if (string.IsNullOrEmpty(sBOTINFourReason) || !sBOTINFourReason.IsTextLengthValid())
 			        {
@@ -650,6 +653,8 @@ if (addSecondBeneficialOwner == "YES")
 		{
 		    errors.Add(new ValidationFailure("SBORelationshipToThePolicyholder", "Validation failed."));
 		}
+
+	}
 
 		// AddThirdBeneficialOwner : Is required | Max length is validation as string length 
 		if (string.IsNullOrEmpty(addThirdBeneficialOwner) || !addThirdBeneficialOwner.IsTextLengthValid())
@@ -746,13 +751,13 @@ if (addSecondBeneficialOwner == "YES")
 				}
 
 				// TBOTINOneReason : Is required TBOTitle equal others.
-				if (string.IsNullOrEmpty(tBOTINOneReason) || !tBOTINOneReason.IsTextLengthValid())
+				if (string.IsNullOrEmpty(tBOTINOne) && (string.IsNullOrEmpty(tBOTINOneReason) || !tBOTINOneReason.IsTextLengthValid()))
 				{
 				    errors.Add(new ValidationFailure("TBOTINOneReason", "Validation failed."));
 				}
 
 				// TBOTINOneReason : Is required TBOTINOneReason equal UNABLE_TO_OBTAIN_TIN.
-				if (tBOTINOneReason == "UNABLE_TO_OBTAIN_TIN"  &&  (!string.IsNullOrEmpty(tBOTINOne)))
+				if (tBOTINOneReason == "UNABLE_TO_OBTAIN_TIN"  &&  (string.IsNullOrEmpty(tBOTINOne)))
 				{
 				    // TBOTINOneReasonExplanation : Is required | Max length is validation as string length 
 				    if (string.IsNullOrEmpty(tBOTINOneReasonExplanation) || !tBOTINOneReasonExplanation.IsTextLengthValid())
@@ -779,7 +784,7 @@ if (addSecondBeneficialOwner == "YES")
 					        errors.Add(new ValidationFailure("TBOTINTwo", "Validation failed."));
 					    }
 
-					    if(!string.IsNullOrEmpty(tBOTINTwo)){
+					    if(string.IsNullOrEmpty(tBOTINTwo)){
 					        // TBOTINTwoReason : Is required | Max length is validation as string length 
 					        if (string.IsNullOrEmpty(tBOTINTwoReason) || !tBOTINTwoReason.IsTextLengthValid())
 					        {
@@ -817,7 +822,7 @@ if (addSecondBeneficialOwner == "YES")
 					        errors.Add(new ValidationFailure("TBOTINThree", "Validation failed."));
 					    }
 
-					    if(!string.IsNullOrEmpty(tBOTINThree)){
+					    if(string.IsNullOrEmpty(tBOTINThree)){
 					        // TBOTINThreeReason : Is required | Max length is validation as string length 
 					        if (string.IsNullOrEmpty(tBOTINThreeReason) || !tBOTINThreeReason.IsTextLengthValid())
 					        {
@@ -855,7 +860,7 @@ if (addSecondBeneficialOwner == "YES")
 					        errors.Add(new ValidationFailure("TBOTINFour", "Validation failed."));
 					    }
 
-					    if(!string.IsNullOrEmpty(tBOTINFour)){
+					    if(string.IsNullOrEmpty(tBOTINFour)){
 					        // TBOTINFourReason : Is required | Max length is validation as string length 
 					        if (string.IsNullOrEmpty(tBOTINFourReason) || !tBOTINFourReason.IsTextLengthValid())
 					        {
@@ -980,9 +985,9 @@ if (addSecondBeneficialOwner == "YES")
 					    errors.Add(new ValidationFailure("FrthBOTINOne", "Validation failed."));
 					}
 
-					if(!string.IsNullOrEmpty(frthBOTINOne))
+					if(string.IsNullOrEmpty(frthBOTINOne))
 					{
-						// FrthBOTINOneReason : Is required FrthBOTINOne has value.
+						// FrthBOTINOneReason : Is required FrthBOTINOne is empty.
 						if (string.IsNullOrEmpty(frthBOTINOneReason) || !frthBOTINOneReason.IsTextLengthValid())
 						{
 						    errors.Add(new ValidationFailure("FrthBOTINOneReason", "Validation failed."));
@@ -1130,8 +1135,6 @@ if (addSecondBeneficialOwner == "YES")
 			}
 
 		}
-
-	}
 
 }
 
