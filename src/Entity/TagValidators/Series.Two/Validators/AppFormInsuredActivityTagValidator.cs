@@ -110,7 +110,7 @@ public class AppFormInsuredActivityTagValidator : ITagSpecificValidator
             DateTime dob = !string.IsNullOrEmpty(propertyValue) ? Convert.ToDateTime(propertyValue).Date : DateTime.Today;
             DateTime today = DateTime.Today;
 
-            if (dob >= today)
+            if (!string.IsNullOrEmpty(propertyValue) && dob >= today)
             {
                 validationFailureList.Add(new ValidationFailure("InvalidDate", "Date should not be future date"));
             }
