@@ -48,7 +48,7 @@ namespace ObvaRen.TagValidators.Series.Two
         private bool NotBeConnected(EntityBase arg1, string arg2)
         {
             Connection model = (Connection)arg1;
-            return !validationRepository.IsConnectionWithTagsExists(model.ParentEntityName, model.ParentEntityID, model.ChildEntityName, model.ChildEntityID, new string[] { "Like-Owner" });
+            return !validationRepository.IsConnectionWithTagsExists(model.ParentEntityName, model.ParentEntityID, model.ChildEntityName, model.ChildEntityID, new string[] { "Comment-Owner" });
         }
         private bool BeLoggedIn(EntityBase arg1, string arg)
         {
