@@ -27,10 +27,12 @@ namespace ObvaRen.TagValidators.Series.Two.TagBasedValidators.PRIVALIO
 
             RuleFor(model => model.EntityItemId).Cascade(CascadeMode.StopOnFirstFailure)
                .Must(IsCreator)
+               .When(model => !isInvitedGuest(model.EntityItemId))
                .WithMessage("You don't have permission to comment on the event.");
 
             RuleFor(model => model.EntityItemId).Cascade(CascadeMode.StopOnFirstFailure)
                 .Must(isInvitedGuest)
+                .When(model => !IsCreator(model.EntityItemId))
                 .WithMessage("You don't have permission to comment on the event.");
 
         }
@@ -47,7 +49,7 @@ namespace ObvaRen.TagValidators.Series.Two.TagBasedValidators.PRIVALIO
             var calendarEventItem = _validationRepository.GetItemById(itemId, "PRIVALIOCalendarEvent");
             var loggedInUserId = _siteToken.GetSecurityContext().UserId;
 
-            if (!loggedInUserId.Equals(calendarEventItem.CreatedBy))
+            if (calendarEventItem == null || loggedInUserId == null || !loggedInUserId.Equals(calendarEventItem.CreatedBy))
                 return false;
 
             return true;
@@ -57,6 +59,9 @@ namespace ObvaRen.TagValidators.Series.Two.TagBasedValidators.PRIVALIO
         {
             var calendarEventItem = _validationRepository.GetItems<PRIVALIOCalendarEvent>(p => p.ItemId == itemId).ToList().FirstOrDefault();
             var loggedInUserId = _siteToken.GetSecurityContext().UserId;
+
+            if (calendarEventItem == null || loggedInUserId == null)
+                return false;
 
             var idsAllowedToRead = calendarEventItem.IdsAllowedToRead;
             var allowedId = Array.Find(idsAllowedToRead, elem => elem.Contains(loggedInUserId));

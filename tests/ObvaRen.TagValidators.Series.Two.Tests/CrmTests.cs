@@ -97,13 +97,15 @@ namespace ObvaRen.TagValidators.Series.Two.Tests
         }
 
         [Fact]
-        public void CommentNeedsEventCreatorWhoIsInvited()
+        public void CommentNeedsEventCreatorOrInvitedGuest()
         {
-            const string store = "{ 'PRIVALIOCalendarEvent': [ {'ItemId':'ev1','CreatedBy':'u1','IdsAllowedToRead':['u1','u2']}, {'ItemId':'ev2','CreatedBy':'u2','IdsAllowedToRead':['u2']} ] }";
+            const string store = "{ 'PRIVALIOCalendarEvent': [ {'ItemId':'ev1','CreatedBy':'u1','IdsAllowedToRead':['u1','u2']}, {'ItemId':'ev2','CreatedBy':'u2','IdsAllowedToRead':['u2']}, {'ItemId':'ev3','CreatedBy':'u1','IdsAllowedToRead':['u2']} ] }";
             const string denied = "EntityItemId: You don't have permission to comment on the event.";
             Assert.Empty(Failures("IsValidComment", "PRIVALIOComment", "{'EntityItemId':'ev1'}", store, "u1"));
-            Assert.Equal(new[] { denied }, Failures("IsValidComment", "PRIVALIOComment", "{'EntityItemId':'ev1'}", store, "u2"));
+            Assert.Empty(Failures("IsValidComment", "PRIVALIOComment", "{'EntityItemId':'ev1'}", store, "u2"));
+            Assert.Empty(Failures("IsValidComment", "PRIVALIOComment", "{'EntityItemId':'ev3'}", store, "u1"));
             Assert.Equal(new[] { denied, denied }, Failures("IsValidComment", "PRIVALIOComment", "{'EntityItemId':'ev2'}", store, "u1"));
+            Assert.Equal(new[] { denied, denied }, Failures("IsValidComment", "PRIVALIOComment", "{'EntityItemId':'ev9'}", store, "u1"));
         }
 
         [Fact]
