@@ -18,6 +18,7 @@ namespace ObvaRen.TagValidators.Series.Two
         public override ValidationResult IsSatisfiedby(EntityBase entity)
         {
             List<ValidationFailure> failures = new List<ValidationFailure>();
+            counter = 0;
             foreach (var param in textFields)
             {
                 string value = entity.GetValue<string>(param);
