@@ -160,8 +160,7 @@ public class AppProcessPolicyHolderEstimatedLegalActivityTagValidator : ITagSpec
                 failures.Add(new ValidationFailure("PENAApproximateNetAnnualGlobalIncomeAmountOther", "Maximum digit exceeded."));
             }
 
-            var anngothVal = Convert.ToInt64(anngoth);
-            if (anngothVal < minVal || anngothVal > maxVal)
+            if (!long.TryParse(anngoth, out var anngothVal) || anngothVal < minVal || anngothVal > maxVal)
             {
                 failures.Add(new ValidationFailure("PENAApproximateNetAnnualGlobalIncomeAmountOther", "Limit invalid."));
             }
