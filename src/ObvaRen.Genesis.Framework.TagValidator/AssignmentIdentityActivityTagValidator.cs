@@ -68,7 +68,11 @@ public class AssignmentIdentityActivityTagValidator : ITagSpecificValidator
         {
             failures.Add(new ValidationFailure("FirstAssigneeIncorporationOrBirthDay", "This field is required."));
         }
-        else if (Convert.ToDateTime(firstIncOrBirthDateValue).Date >= DateTime.Today)
+        else if (!DateTime.TryParse(firstIncOrBirthDateValue, out var firstIncOrBirthDate))
+        {
+            failures.Add(new ValidationFailure("FirstAssigneeIncorporationOrBirthDay", "Invalid date."));
+        }
+        else if (firstIncOrBirthDate.Date >= DateTime.Today)
         {
             failures.Add(new ValidationFailure("FirstAssigneeIncorporationOrBirthDay", "Date should not be future date."));
         }
@@ -103,7 +107,11 @@ public class AssignmentIdentityActivityTagValidator : ITagSpecificValidator
             {
                 failures.Add(new ValidationFailure("SecondAssigneeIncorporationOrBirthDate", "This field is required."));
             }
-            else if (Convert.ToDateTime(secondIncOrBirthDateValue).Date >= DateTime.Today)
+            else if (!DateTime.TryParse(secondIncOrBirthDateValue, out var secondIncOrBirthDate))
+            {
+                failures.Add(new ValidationFailure("SecondAssigneeIncorporationOrBirthDate", "Invalid date."));
+            }
+            else if (secondIncOrBirthDate.Date >= DateTime.Today)
             {
                 failures.Add(new ValidationFailure("SecondAssigneeIncorporationOrBirthDate", "Date should not be future date."));
             }

@@ -33,6 +33,8 @@ namespace ObvaRen.TagValidators.Series.Two.Tests
             Assert.Empty(Failures("AssignmentIdentityActivityTagValidator", "AssignmentIdentityActivity", "{" + past + "'1980-01-01'}"));
             Assert.Equal(new[] { "FirstAssigneeIncorporationOrBirthDay: Date should not be future date." },
                 Failures("AssignmentIdentityActivityTagValidator", "AssignmentIdentityActivity", "{" + past + "'" + DateTime.Today.ToString("yyyy-MM-dd") + "'}"));
+            Assert.Equal(new[] { "FirstAssigneeIncorporationOrBirthDay: Invalid date." },
+                Failures("AssignmentIdentityActivityTagValidator", "AssignmentIdentityActivity", "{" + past + "'not a date'}"));
             // The second assignee is checked only once completed.
             Assert.Contains("SecondAssigneeIncorporationOrBirthDate: This field is required.",
                 Failures("AssignmentIdentityActivityTagValidator", "AssignmentIdentityActivity", "{" + past + "'1980-01-01','IsCompleteSecondAssignee':true}"));
