@@ -88,7 +88,11 @@ public class AssignmentNewActivityTagValidator : ITagSpecificValidator
                 {
                     failures.Add(new ValidationFailure(item + "BeneficiaryBirthOrIncorporationDate", "This field is required."));
                 }
-                else if (Convert.ToDateTime(incOrBirDate).Date >= DateTime.Today)
+                else if (!DateTime.TryParse(incOrBirDate, out var parsedIncOrBirDate))
+                {
+                    failures.Add(new ValidationFailure(item + "BeneficiaryBirthOrIncorporationDate", "Invalid date format."));
+                }
+                else if (parsedIncOrBirDate.Date >= DateTime.Today)
                 {
                     failures.Add(new ValidationFailure(item + "BeneficiaryBirthOrIncorporationDate", "Date should not be future date."));
                 }
