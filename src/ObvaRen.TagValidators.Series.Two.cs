@@ -108,7 +108,7 @@ namespace ObvaRen.TagValidators.Series.Two
             {
                 validationFailures.Add(new("FirstPolicyHolderRepresentativeDateOfBirth", "This field is required."));
             }
-            else if (Convert.ToDateTime(dob).Date >= DateTime.Today)
+            else if (!DateTime.TryParse(dob, out var dobDate) || dobDate.Date >= DateTime.Today)
             {
                 validationFailures.Add(new("FirstPolicyHolderRepresentativeDateOfBirth", "Date should not be future date."));
             }
@@ -345,7 +345,7 @@ namespace ObvaRen.TagValidators.Series.Two
             }
 
             var dobFromDiretor = JsonHelpers.GetValue<string>(entity, "FirstPolicyHolderDateOfBirth");
-            if ((dobFromDiretor != null ? Convert.ToDateTime(dobFromDiretor).Date : DateTime.Today) >= DateTime.Today)
+            if (!DateTime.TryParse(dobFromDiretor, out var firstDob) || firstDob.Date >= DateTime.Today)
             {
                 validationFailures.Add(new("InvalidDate", $"Date should not be future date"));
             }
@@ -363,7 +363,7 @@ namespace ObvaRen.TagValidators.Series.Two
 
                 }
                 var dob = JsonHelpers.GetValue<string>(entity, "SecondPolicyHolderDateOfBirth");
-                if ((dob != null ? Convert.ToDateTime(dob).Date : DateTime.Today) >= DateTime.Today)
+                if (!DateTime.TryParse(dob, out var secondDob) || secondDob.Date >= DateTime.Today)
                 {
                     validationFailures.Add(new("InvalidDate", $"Date should not be future date"));
                 }
