@@ -102,7 +102,11 @@ namespace ObvaRen.TagValidators.Series.Two
             {
                 failures.Add(new ValidationFailure("IncorporationDateOfBirth", "This field is required."));
             }
-            else if (Convert.ToDateTime(dateOfIncorporation).Date >= DateTime.Now.Date)
+            else if (!DateTime.TryParse(dateOfIncorporation, out DateTime parsedDateOfIncorporation))
+            {
+                failures.Add(new ValidationFailure("IncorporationDateOfBirth", "Invalid date."));
+            }
+            else if (parsedDateOfIncorporation.Date >= DateTime.Now.Date)
             {
                 failures.Add(new ValidationFailure("IncorporationDateOfBirth", "Date should not be future date."));
             }
