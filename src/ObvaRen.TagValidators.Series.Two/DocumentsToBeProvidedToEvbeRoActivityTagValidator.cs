@@ -46,9 +46,18 @@ namespace ObvaRen.TagValidators.Series.Two
             foreach (var field in dateFieldsToValidate)
             {
                 string value = JsonHelpers.GetValue<string>(entity, field);                
-                DateTime receivedDate = value != null ? Convert.ToDateTime(value).Date : DateTime.Today;
+                if (string.IsNullOrEmpty(value))
+                {
+                    continue;
+                }
+                DateTime receivedDate;
+                if (!DateTime.TryParse(value, out receivedDate))
+                {
+                    failures.Add(new ValidationFailure(field, "Invalid date"));
+                    continue;
+                }
 
-                if (receivedDate.Date >= DateTime.Now.Date)
+                if (receivedDate.Date > DateTime.Now.Date)
                 {
                     failures.Add(new ValidationFailure(field, "Date should not be future date"));
                 }

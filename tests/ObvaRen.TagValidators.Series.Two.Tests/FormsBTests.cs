@@ -49,6 +49,7 @@ namespace ObvaRen.TagValidators.Series.Two.Tests
             var today = DateTime.Today.ToString("yyyy-MM-dd");
             Assert.Equal(new[] { "Date: Date should not be future date." }, Failures("TransferInstructionIdentityActivityTagValidator", "TransferInstructionIdentityActivity", "{'Date':'" + future + "'}"));
             Assert.Empty(Failures("TransferInstructionIdentityActivityTagValidator", "TransferInstructionIdentityActivity", "{'Date':'" + today + "'}"));
+            Assert.Empty(Failures("DocumentsToBeProvidedToEvbeRoActivityTagValidator", "DocumentsToBeProvidedToEvbeRoActivity", "{'IntermediaryDate':'" + today + "'}"));
             // Today counts as future here, and a missing date is taken as today.
             Assert.Equal(new[] { "InvalidDate: Date should not be future date" }, Failures("OccupationsOfTheDeclarantActivityTagValidator", "OccupationsOfTheDeclarantActivity", "{'WorkingSince':'" + today + "'}"));
             Assert.Equal(new[] { "InvalidDate: Date should not be future date" }, Failures("RelativeOfTheDeclarantActivityTagValidator", "RelativeOfTheDeclarantActivity", "{}"));
