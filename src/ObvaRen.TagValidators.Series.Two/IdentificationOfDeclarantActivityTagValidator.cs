@@ -28,7 +28,7 @@ namespace ObvaRen.TagValidators.Series.Two
             }
 
             string value1 = JsonHelpers.GetValue<string>(entity, "IncorporationDate");
-            DateTime receivedDate = value1 != null ? Convert.ToDateTime(value1).Date : DateTime.Today;
+            DateTime receivedDate = !string.IsNullOrEmpty(value1) ? Convert.ToDateTime(value1).Date : DateTime.Today;
 
             if (receivedDate.Date >= DateTime.Now.Date)
             {
