@@ -41,7 +41,7 @@ namespace ObvaRen.TagValidators.Series.Two
 
         bool IsAValidPerson(List<PersonPartial> arg)
         {
-            var consultantsIds = arg.Select(i => i._id).ToList();
+            var consultantsIds = (arg ?? new List<PersonPartial>()).Select(i => i._id).ToList();
             var items = validationRepository.GetItems<ObvaRen.Entities.Series.Two.PrimaryEntities.PlatformDataService.Person>(x => consultantsIds.Contains(x.ItemId)).ToList();
             return consultantsIds.Count == items.Count;
         }
