@@ -72,7 +72,8 @@ namespace ObvaRen.TagValidators.Series.Two
 
                 if (string.IsNullOrEmpty(value))
                 {
-                    failures.Add(new ValidationFailure(field, "This field is required."));
+                    if (addOption == "YES" || field != "SecondBeneficialOwnerDateOfBirth")
+                        failures.Add(new ValidationFailure(field, "This field is required."));
                 }
                 else if (Convert.ToDateTime(value).Date >= DateTime.Now.Date)
                 {
