@@ -37,7 +37,7 @@ namespace ObvaRen.TagValidators.Series.Two
             string value2 = JsonHelpers.GetValue<string>(entity, "WorkingSince");
             DateTime receivedDate = value2 != null ? Convert.ToDateTime(value2).Date : DateTime.Today;
 
-            if (receivedDate.Date >= DateTime.Now.Date)
+            if (receivedDate.Date > DateTime.Now.Date)
             {
                 failures.Add(new ValidationFailure("InvalidDate", "Date should not be future date"));
             }
