@@ -64,6 +64,8 @@ namespace ObvaRen.TagValidators.Series.Two.Tests
                 Run("IsValidOrganization", "Client", "{'ItemId':'n1','ClientName':'ACME','ClientIdentifier':'AC1'," + fields + "}", store));
             Assert.Equal(new[] { ": Organization identifier already exist." },
                 Run("IsValidOrganization", "Client", "{'ItemId':'n1','ClientName':'Other','ClientIdentifier':'X9'," + fields + "}", store));
+            Assert.Equal(new[] { "ClientName: 'Client Name' must not be empty." },
+                Run("IsValidOrganization", "Client", "{'ItemId':'n1','ClientIdentifier':'AC1'," + fields + "}", store));
             // The stored client itself may be saved again.
             Assert.Empty(Run("IsValidOrganization", "Client", "{'ItemId':'o1','ClientName':'Acme','ClientIdentifier':'X9'," + fields + "}", store));
         }

@@ -53,6 +53,10 @@ namespace ObvaRen.TagValidators.Series.Two
             var client = entity as Client;
 
 
+            if (client.ClientName == null)
+            {
+                return true;
+            }
             var organization = (Client)validationRepository.GetFullItemByPropertyName(client.ClientName.ToLower(), "Client", typeof(Client), "ClientNameMirror");
 
             if (organization == null)
@@ -76,6 +80,10 @@ namespace ObvaRen.TagValidators.Series.Two
             var client = entity as Client;
 
 
+            if (client.ClientIdentifier == null)
+            {
+                return true;
+            }
             var organization = (Client)validationRepository.GetFullItemByPropertyName(client.ClientIdentifier.ToLower(), "Client", typeof(Client), "ClientIdentifierMirror");
 
             if (organization == null)
