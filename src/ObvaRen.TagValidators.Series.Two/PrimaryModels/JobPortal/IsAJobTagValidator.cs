@@ -42,7 +42,7 @@ namespace ObvaRen.TagValidators.Series.Two
                 fieldOfWorks.Add(arg.ExperienceOnFoW1.FieldOfWork.ItemId);
             if (arg.ExperienceOnFoW2 != null)
                 fieldOfWorks.Add(arg.ExperienceOnFoW2.FieldOfWork.ItemId);
-            CheckFOWValid(fieldOfWorks);
+            if (!CheckFOWValid(fieldOfWorks)) return false;
 
 
             if (arg.ExperienceOnFoW1 != null)
