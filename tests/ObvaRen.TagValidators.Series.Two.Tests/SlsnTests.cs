@@ -46,6 +46,7 @@ namespace ObvaRen.TagValidators.Series.Two.Tests
         public void ProductRunsTheRulesOfAllThreeParts()
         {
             Assert.Empty(Failures("IsASLNProduct", "SLSN.SOLTEDEXProduct", Product("{}"), null, "u1"));
+            Assert.Empty(Failures("IsASLNProduct", "SLSN.SOLTEDEXProduct", Product("{'IsWaiverWaitingPeriodHospitalStay':false}"), null, "u1"));
             var failures = Failures("IsASLNProduct", "SLSN.SOLTEDEXProduct",
                 Product("{'ProductShortCode':'','DeductibleRangeMin':5,'DeductibleRangeMax':2,'CareCommission':'','InsuredCivilProtectionMin':3,'Content':'bb'}"));
             // Modules/Series2 part (ConfigureRules)

@@ -47,7 +47,7 @@ namespace ObvaRen.TagValidators.Series.Two
             RuleFor(p => p.CCValue).Must(p => p != null).WithMessage("ERR_MSG_REQUIRED");
             RuleFor(p => p.CCIdentifier).Must(p => p != null).WithMessage("ERR_MSG_REQUIRED");
 
-            RuleFor(p => p.IsWaiverWaitingPeriodHospitalStay).Must(p => p).WithMessage("ERR_MSG_REQUIRED");
+            RuleFor(p => p.IsWaiverWaitingPeriodHospitalStay).NotNull().WithMessage("ERR_MSG_REQUIRED");
 
             RuleFor(p => p.PaymentTime).Must(p => p != null).WithMessage("ERR_MSG_REQUIRED");
 
