@@ -133,7 +133,7 @@ public class SwAppProcessKycPolicyholderTagValidator : ITagSpecificValidator
 
         if (IsKYCPolicyholderOneAssetsRealEstate == true)
         {
-            if (string.IsNullOrEmpty(KYCPolicyholderOneAssetsRealEstatePercentage) || Int32.Parse(KYCPolicyholderOneAssetsRealEstatePercentage) > 100 || Int32.Parse(KYCPolicyholderOneAssetsRealEstatePercentage) < 0)
+            if (string.IsNullOrEmpty(KYCPolicyholderOneAssetsRealEstatePercentage) || Int32.TryParse(KYCPolicyholderOneAssetsRealEstatePercentage, out int realEstatePercentage) == false || realEstatePercentage > 100 || realEstatePercentage < 0)
             {
                 errorList.Add(new ValidationFailure("KYCPolicyholderOneAssetsRealEstatePercentage", "Validation failed."));
             }
@@ -141,7 +141,7 @@ public class SwAppProcessKycPolicyholderTagValidator : ITagSpecificValidator
 
         if (IsKYCPolicyholderOneAssetsSecurities == true)
         {
-            if (string.IsNullOrEmpty(KYCPolicyholderOneAssetsSecuritiesPercentage) || Int32.Parse(KYCPolicyholderOneAssetsSecuritiesPercentage) > 100 || Int32.Parse(KYCPolicyholderOneAssetsSecuritiesPercentage) < 0)
+            if (string.IsNullOrEmpty(KYCPolicyholderOneAssetsSecuritiesPercentage) || Int32.TryParse(KYCPolicyholderOneAssetsSecuritiesPercentage, out int securitiesPercentage) == false || securitiesPercentage > 100 || securitiesPercentage < 0)
             {
                 errorList.Add(new ValidationFailure("KYCPolicyholderOneAssetsSecuritiesPercentage", "Validation failed."));
             }
@@ -157,7 +157,7 @@ public class SwAppProcessKycPolicyholderTagValidator : ITagSpecificValidator
 
         if (IsKYCPolicyholderOneAssetsOther == true)
         {
-            if (string.IsNullOrEmpty(KYCPolicyholderOneAssetsOtherPercentage) || Int32.Parse(KYCPolicyholderOneAssetsOtherPercentage) > 100 || Int32.Parse(KYCPolicyholderOneAssetsOtherPercentage) < 0)
+            if (string.IsNullOrEmpty(KYCPolicyholderOneAssetsOtherPercentage) || Int32.TryParse(KYCPolicyholderOneAssetsOtherPercentage, out int otherPercentage) == false || otherPercentage > 100 || otherPercentage < 0)
             {
                 errorList.Add(new ValidationFailure("KYCPolicyholderOneAssetsOtherPercentage", "Validation failed."));
             }
@@ -260,7 +260,7 @@ public class SwAppProcessKycPolicyholderTagValidator : ITagSpecificValidator
 
         if (IsKYCPolicyholderOneSavingsNatureInheritance == true)
         {
-            if (string.IsNullOrEmpty(KYCPolicyholderOneInheritanceAmount) || ValidatorHelpers.IsNumberLengthValid(KYCPolicyholderOneInheritanceAmount) == false || Int32.Parse(KYCPolicyholderOneInheritanceAmount) < 0)
+            if (string.IsNullOrEmpty(KYCPolicyholderOneInheritanceAmount) || ValidatorHelpers.IsNumberLengthValid(KYCPolicyholderOneInheritanceAmount) == false || Int64.TryParse(KYCPolicyholderOneInheritanceAmount, out long inheritanceAmount) == false || inheritanceAmount < 0)
             {
                 errorList.Add(new ValidationFailure("KYCPolicyholderOneInheritanceAmount", "Validation failed."));
             }
