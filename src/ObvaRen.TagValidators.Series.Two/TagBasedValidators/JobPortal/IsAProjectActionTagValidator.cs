@@ -24,6 +24,10 @@ namespace ObvaRen.TagValidators.Series.Two.TagBasedValidators.JobPortal
         private bool IsApplicationsValid(List<JobApplicationPartial> arg)
         {
 
+            if (arg == null)
+            {
+                return true;
+            }
             List<string> candidateIds = arg.Select(i => i.CandidatePartial._id).ToList();
             List<string> jobApplicationsIDs = arg.Select(i => i._id).ToList();
 
