@@ -139,6 +139,7 @@ namespace ObvaRen.TagValidators.Series.Two.Tests
             Assert.Equal(new[] { denied }, Failures(validator, "PRIVALIOTask", task + "'EndDate':'2025-01-10','Status':'Done'}", store, "u3"));
             Assert.Empty(Failures(validator, "PRIVALIOTask", task + "'EndDate':'2025-01-20','Status':'To Do'}", store, "u1"));
             Assert.Equal(new[] { denied }, Failures(validator, "PRIVALIOTask", task + "'EndDate':'2024-12-01','Status':'To Do'}", store, "u1"));
+            Assert.Equal(new[] { denied }, Failures(validator, "PRIVALIOTask", task.Replace("'o1'", "'o9'") + "'EndDate':'2025-01-10','Status':'To Do'}", store, "u1"));
         }
 
         [Fact]

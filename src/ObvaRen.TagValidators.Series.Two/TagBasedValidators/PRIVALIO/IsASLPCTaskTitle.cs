@@ -37,7 +37,7 @@ namespace ObvaRen.TagValidators.Series.Two.TagBasedValidators.PRIVALIO
     }
     private bool IsValidTaskDate(DateTime? StartDate, DateTime? EndTime)
     {
-      return DateTime.Compare((DateTime)EndTime, (DateTime)StartDate) >= 0;
+      return !StartDate.HasValue || !EndTime.HasValue || DateTime.Compare((DateTime)EndTime, (DateTime)StartDate) >= 0;
     }
     public bool IsValidDate(DateTime? value)
     {
@@ -93,6 +93,10 @@ namespace ObvaRen.TagValidators.Series.Two.TagBasedValidators.PRIVALIO
       {
 
         var partner = _validationRepository.GetItems<PRIVALIOOrganization>(x => x.ItemId == partnerId).FirstOrDefault();
+        if (partner == null)
+        {
+          return false;
+        }
 
         var matchientList = CCList.Intersect(partner.CompetencyCenterList).Count();
         return matchientList == CCList.Length && matchientList == partner.CompetencyCenterList.Length;
