@@ -42,7 +42,13 @@ public class TransferInstructionIdentityActivityTagValidator : ITagSpecificValid
         }
 
         var date = JsonHelpers.GetValue<string>(entity, "Date");
-        var intDate = date != null ? Convert.ToDateTime(date).Date : DateTime.Today;
+        var intDate = DateTime.Today;
+        if (!string.IsNullOrEmpty(date) && !DateTime.TryParse(date, out intDate))
+        {
+            failures.Add(new ValidationFailure("Date", "Date is invalid"));
+            intDate = DateTime.Today;
+        }
+        intDate = intDate.Date;
         if (intDate > DateTime.Today)
         {
             failures.Add(new ValidationFailure("Date", "Date should not be future date."));
