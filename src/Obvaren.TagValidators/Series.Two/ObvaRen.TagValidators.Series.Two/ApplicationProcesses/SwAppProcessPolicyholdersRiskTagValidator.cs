@@ -30,9 +30,9 @@ namespace ObvaRen.TagValidators.Series.Two
             var YesNoValues = new List<string> { "YES", "NO" };
             var YesNoValues1 = new List<string> { "Yes", "No" };
             var YesNoValues2 = new List<string> { "yes", "no" };
-            var PHRSuitabilitySection = new List<string> { "Conservative ", "Balanced", "Dynamic" };
-            var PHRIsSuitabilityConfirmation = new List<string> { "suitable ", "unsuitable" };
-            var PHRIsSuitabilityConfirmationMOre = new List<string> { "To Persue the investment ", "Not to Persue the investment" };
+            var PHRSuitabilitySection = new List<string> { "Conservative", "Conservative ", "Balanced", "Dynamic" };
+            var PHRIsSuitabilityConfirmation = new List<string> { "suitable", "suitable ", "unsuitable" };
+            var PHRIsSuitabilityConfirmationMOre = new List<string> { "To Persue the investment", "To Persue the investment ", "Not to Persue the investment" };
 
             if (!PHRSuitabilitySection.Contains(suitabilitysection))
             {
