@@ -340,6 +340,8 @@ namespace ObvaRen.TagValidators.Series.Two
 
         private bool NameDoesNotExists(OntrexResourceDeploymentPerUser model)
         {
+            if (string.IsNullOrWhiteSpace(model.Name)) return true;
+
             var existingResourses = _validationRepository
                 .GetItems<OntrexResourceDeploymentPerUser>(x => x.Name.ToLower() == model.Name.ToLower() && x.ItemId != model.ItemId).ToList();
 
@@ -348,6 +350,8 @@ namespace ObvaRen.TagValidators.Series.Two
 
         private bool NameDoesNotExists(OntrexClientType model)
         {
+            if (string.IsNullOrWhiteSpace(model.Name)) return true;
+
             var existingClientTypes = _validationRepository
                 .GetItems<OntrexClientType>(x => x.Name.ToLower() == model.Name.ToLower() && x.ItemId != model.ItemId).ToList();
 
