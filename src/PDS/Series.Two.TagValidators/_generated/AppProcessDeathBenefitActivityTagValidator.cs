@@ -14,11 +14,10 @@ namespace ObvaRen.TagValidators.Series.Two
         private readonly string[] options = { "DBChangeOfDeathBenefitOptionOne","DBChangeOfDeathBenefitOptionTwo","DBChangeOfDeathBenefitOptionThree",
             "DBChangeOfDeathBenefitOptionFour","DBChangeOfDeathBenefitOptionFive"};
 
-        private int counter = 0;
-
         public override ValidationResult IsSatisfiedby(EntityBase entity)
         {
             var validFailures = new List<ValidationFailure>();
+            var counter = 0;
             foreach (var option in options)
             {
                 if (JsonHelpers.GetValue<bool>(entity, option))
