@@ -25,6 +25,7 @@ namespace ObvaRen.TagValidators.Series.Two
                 }
             }
 
+            flage = 0;
             foreach (var item in checkBoxes)
             {
                 if (JsonHelpers.GetValue<bool>(entity, item))
