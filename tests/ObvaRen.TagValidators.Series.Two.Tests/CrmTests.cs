@@ -143,6 +143,17 @@ namespace ObvaRen.TagValidators.Series.Two.Tests
         }
 
         [Fact]
+        public void TaskColumnIsChangedByItsCreatorOrAnAllowedRole()
+        {
+            const string store = "{ 'PRIVALIOTaskColumn': [ {'ItemId':'k1','CreatedBy':'u1','Title':'Open'} ] }";
+            const string denied = ": You don't have enough permission or the model is invalid (IsACreatorTask)";
+            Assert.Empty(Failures("IsACreatorTask", "PRIVALIOTaskColumn", "{'ItemId':'k1','Title':'Renamed'}", store, "u1", "guest"));
+            Assert.Empty(Failures("IsACreatorTask", "PRIVALIOTaskColumn", "{'ItemId':'k1','Title':'Renamed'}", store, "u2", "internal ops"));
+            Assert.Equal(new[] { denied }, Failures("IsACreatorTask", "PRIVALIOTaskColumn", "{'ItemId':'k1','Title':'Renamed'}", store, "u2", "guest"));
+            Assert.Equal(new[] { "ItemId: You are not LoggedIn user (IsACreatorTask)", denied }, Failures("IsACreatorTask", "PRIVALIOTaskColumn", "{'ItemId':'k1','Title':'Renamed'}", store));
+        }
+
+        [Fact]
         public void SalesCaseChangesFollowItsStage()
         {
             const string store = "{ 'CountryInfo': [ {'ItemId':'c1','Name':'Switzerland'} ], 'Person': [ {'ItemId':'is1'} ], " +

@@ -43,7 +43,7 @@ namespace ObvaRen.TagValidators.Series.Two.TagBasedValidators.PRIVALIO
 
             bool isValidTitle = taskColumn.Title == dbObject.Title || ValidatorHelpers.IsString(taskColumn.Title) && ValidatorHelpers.IsLengthMaxTwoFifty(taskColumn.Title);
 
-            return isValidTitle;
+            return isValidTitle && (IsAllowdToCreateColumn(new List<string> { "admin", "internal sales manager", "internal sales", "internal ops" }) || IsCreator(dbObject.CreatedBy));
 
         }
 
@@ -56,7 +56,7 @@ namespace ObvaRen.TagValidators.Series.Two.TagBasedValidators.PRIVALIO
         public bool IsCreator(string createdBy)
         {
             var series2Context = _siteToken.GetSecurityContext();
-            if(series2Context.UserId.Equals(createdBy)) return true;
+            if(series2Context.UserId != null && series2Context.UserId.Equals(createdBy)) return true;
 
             return false;
         }
