@@ -2100,7 +2100,7 @@ namespace ObvaRen.TagValidators.Series.Two
                 }
             }
 
-            if (kyCInformationBeneficialOwner == true && kyCAddSecondBeneficialOwner == "YES" && kyCAddThirdBeneficialOwner == "YES")
+            if (kyCInformationBeneficialOwner == true && kyCAddSecondBeneficialOwner == "YES" && kyCAddThirdBeneficialOwner == "YES" && isPEsecuritiePercentageBeneficialOwner3 == true)
             {
                 if (string.IsNullOrEmpty(kyCBeneficialOwnerThreeAssetsSecuritiesPercentage) || !ValidatorHelpers.IsTextLengthValid(kyCBeneficialOwnerThreeAssetsSecuritiesPercentage))
                 {
