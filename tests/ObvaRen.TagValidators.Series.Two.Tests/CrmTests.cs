@@ -113,7 +113,7 @@ namespace ObvaRen.TagValidators.Series.Two.Tests
         {
             var store = "{ 'PRIVALIOOrganization': [ {'ItemId':'" + Guid1 + "','Name':'Beta SA'}, {'ItemId':'sub1','Name':'Beta Zurich'}, {'ItemId':'o1','Name':'Alpha AG'} ], " +
                 "'CountryInfo': [ {'ItemId':'c1','Code':'CH','DialingCode':'+41'} ], " +
-                "'Person': [ {'ItemId':'pp1','CompanyName':'Beta SA','EpwCompanyId':'" + Guid1 + "','OrganizationId':'" + Guid1 + "','FirstName':'Ann','DisplayName':'Ann'} ], " +
+                "'Person': [ {'ItemId':'pp1','CreatedBy':'u1','CompanyName':'Beta SA','EpwCompanyId':'" + Guid1 + "','OrganizationId':'" + Guid1 + "','FirstName':'Ann','DisplayName':'Ann'} ], " +
                 "'Connection': [ " + Connection("PRIVALIOOrganization", Guid1, "PRIVALIOOrganization", "sub1", "Partner-Of-ParentPartner") + " ] }";
             var added = "{'ItemId':'pp2','CompanyName':'Beta SA','EpwCompanyId':'" + Guid1 + "','FirstName':'Eva','LastName':'Keller','DisplayName':'Eva Keller','Country':'CH','MobileCountryCode':'+41',";
             const string denied = ": It's either not a valid add or update contact model or you don't have enough permission (IsAContactPerson)";
@@ -122,6 +122,7 @@ namespace ObvaRen.TagValidators.Series.Two.Tests
             Assert.Equal(new[] { denied }, Failures("IsAContactPerson", "Person", added + "'OrganizationId':'o1'}", store, "u1", "admin"));
             var updated = "{'ItemId':'pp1','CompanyName':'Beta SA','EpwCompanyId':'" + Guid1 + "','OrganizationId':'" + Guid1 + "','FirstName':'Ann','DisplayName':'Ann',";
             Assert.Empty(Failures("IsAContactPerson", "Person", updated + "'Country':'CH'}", store, "u1", "guest"));
+            Assert.Equal(new[] { denied }, Failures("IsAContactPerson", "Person", updated + "'Country':'CH'}", store, "u2", "guest"));
             Assert.Equal(new[] { denied }, Failures("IsAContactPerson", "Person", updated + "'Country':'XX'}", store, "u1", "guest"));
         }
 

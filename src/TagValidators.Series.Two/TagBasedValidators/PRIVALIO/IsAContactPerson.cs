@@ -69,6 +69,11 @@ namespace ObvaRen.TagValidators.Series.Two.TagBasedValidators.PRIVALIO
                         && isMobileDiaCodeValid && isDepartmentValid;
             }
 
+            if (!IsAllowdToUpdate(dbObject.CreatedBy))
+            {
+                return false;
+            }
+
             bool isValidCompanyName = (person.CompanyName == dbObject.CompanyName || IsAValidPartnerName(person.CompanyName)) ? true : false;
             bool isValidCompnayId = (person.EpwCompanyId.ToString() == dbObject.EpwCompanyId.ToString() || IsAValidCompanyId(person)) ? true : false;
             bool isValidOrganization = (person.Organization == dbObject.Organization || IsAValidSubsidiaryName(person)) ? true : false;
@@ -119,7 +124,7 @@ namespace ObvaRen.TagValidators.Series.Two.TagBasedValidators.PRIVALIO
             string userId = securityContext.UserId;
             List<string> roles = securityContext.Roles.ToList();
 
-            if (userId.Equals(CreatorId) || roles.Contains("admin"))
+            if (userId != null && userId.Equals(CreatorId) || roles.Contains("admin"))
             {
                 return true;
             }
