@@ -119,7 +119,8 @@ namespace ObvaRen.TagValidators.Series.Two
 
         public static bool IsValidDate(string value)
         {
-            if ((value != null ? Convert.ToDateTime(value).Date : DateTime.Today) >= DateTime.Today)
+            DateTime parsed;
+            if (value == null || !DateTime.TryParse(value, out parsed) || parsed.Date >= DateTime.Today)
                 return false;
 
             return true;
@@ -161,7 +162,7 @@ namespace ObvaRen.TagValidators.Series.Two
 
         public static bool IsValidEmail(string number)
         {
-            var regex = Regex.Match(number, @"^[\w\.]+@\w+\.\w+$");
+            var regex = Regex.Match(number, @"^[\w\.]+@[\w-]+(\.[\w-]+)+$");
 
             return regex.Success;
         }
@@ -213,7 +214,8 @@ namespace ObvaRen.TagValidators.Series.Two
 
         public static bool isValidDoB(string value)
         {
-            if ((value != null ? Convert.ToDateTime(value).Date : DateTime.Today) >= DateTime.Today)
+            DateTime parsed;
+            if (value == null || !DateTime.TryParse(value, out parsed) || parsed.Date >= DateTime.Today)
                 return false;
 
             return true;
@@ -873,7 +875,7 @@ namespace ObvaRen.TagValidators.Series.Two
 
         public static bool IsValidDoubleArray(string[] value)
         {
-            if (value.Length >= 0 && Array.TrueForAll(value, IsValidInt))
+            if (value.Length >= 0 && Array.TrueForAll(value, IsValidDouble))
                 return true;
 
             return false;
