@@ -48,9 +48,11 @@ namespace ObvaRen.TagValidators.Series.Two
             RuleFor(p => p.CompanyName).Cascade(CascadeMode.StopOnFirstFailure).Must(ValidatorHelpers.IsValid).WithMessage("ERR_MSG_REQUIRED")
                 .Must(ValidatorHelpers.IsTextLength200).WithMessage(errorMsgExceedLimit);
 
-            RuleFor(p => p.Location.Country).Cascade(CascadeMode.StopOnFirstFailure).Must(ValidatorHelpers.IsValid).WithMessage("ERR_MSG_REQUIRED");
+            RuleFor(p => p.Location).Cascade(CascadeMode.StopOnFirstFailure).NotNull().WithMessage("ERR_MSG_REQUIRED");
 
-            RuleFor(p => p.Location.Address).Cascade(CascadeMode.StopOnFirstFailure).Must(ValidatorHelpers.IsValid).WithMessage("ERR_MSG_REQUIRED");
+            RuleFor(p => p.Location.Country).Cascade(CascadeMode.StopOnFirstFailure).Must(ValidatorHelpers.IsValid).WithMessage("ERR_MSG_REQUIRED").When(p => p.Location != null);
+
+            RuleFor(p => p.Location.Address).Cascade(CascadeMode.StopOnFirstFailure).Must(ValidatorHelpers.IsValid).WithMessage("ERR_MSG_REQUIRED").When(p => p.Location != null);
 
             RuleFor(p => p.ContactEmails).Cascade(CascadeMode.StopOnFirstFailure).Must(IsValidArrayOfEmail).WithMessage("ERR_MSG_REQUIRED_OR_CHAR_LIMIT_EXCEED");
 
