@@ -33,7 +33,10 @@ namespace ObvaRen.TagValidators.Series.Two
                 arg.ExperienceOnFoW2?.FieldOfWork.ItemId,
                 arg.ExperienceOnFoW3?.FieldOfWork.ItemId
             };
-            CheckFOWValid(fows);
+            if (!CheckFOWValid(fows.Where(f => f != null).ToList()))
+            {
+                return false;
+            }
 
 
             if (arg.ExperienceOnFoW1 != null)
