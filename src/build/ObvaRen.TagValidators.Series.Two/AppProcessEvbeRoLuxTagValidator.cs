@@ -362,11 +362,6 @@ namespace ObvaRen.TagValidators.Series.Two
                 }
             }
 
-            if (string.IsNullOrEmpty(slOwnRealEstateValue) || !ValidatorHelpers.IsTextLengthValid(slOwnRealEstateValue))
-            {
-                validationFailures.Add(new ValidationFailure("SLOwnRealEstateValue", $"Validation failed."));
-            }
-
             if (slProvideInformationRegarding == "YES")
             {
                 if (string.IsNullOrEmpty(slRegularNetMonthlyIncome) || !ValidatorHelpers.IsTextLengthValid(slRegularNetMonthlyIncome))
