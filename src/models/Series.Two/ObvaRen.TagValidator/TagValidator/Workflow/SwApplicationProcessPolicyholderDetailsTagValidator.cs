@@ -56,7 +56,7 @@ namespace ObvaRen.TagValidators.Series.Two
             if (string.IsNullOrEmpty(AppPHDSalutation) || !ValidatorHelpers.IsTextLengthValid(AppPHDSalutation)) { errors.Add(new ValidationFailure("AppPHDSalutation", "Validation failed.")); }
             if (string.IsNullOrEmpty(SurnameCorporateName) || !ValidatorHelpers.IsTextLengthValid(SurnameCorporateName)) { errors.Add(new ValidationFailure("SurnameCorporateName", "Validation failed.")); }
 
-            if (IsFirstNameNotApplicable)
+            if (!IsFirstNameNotApplicable)
             {
                 if (string.IsNullOrEmpty(FirstName) || !ValidatorHelpers.IsTextLengthValid(FirstName)) { errors.Add(new ValidationFailure("FirstName", "Validation failed.")); }
             }
@@ -90,8 +90,6 @@ namespace ObvaRen.TagValidators.Series.Two
 
             if (!CorrespondenceAddressSoleTax)
             {
-                if (string.IsNullOrEmpty(CorrespondenceAddressCountryOfTaxResidence02) && string.IsNullOrEmpty(CorrespondenceAddressTaxIdentificationNumber202))
-                {
                     if (string.IsNullOrEmpty(CorrespondenceAddressCountryOfTaxResidence02) || !ValidatorHelpers.IsTextLengthValid(CorrespondenceAddressCountryOfTaxResidence02)) { errors.Add(new ValidationFailure("CorrespondenceAddressCountryOfTaxResidence02", "Validation failed.")); }
                     if (string.IsNullOrEmpty(CorrespondenceAddressTaxIdentificationNumber202) || !ValidatorHelpers.IsTextLengthValid(CorrespondenceAddressTaxIdentificationNumber202)) { errors.Add(new ValidationFailure("CorrespondenceAddressTaxIdentificationNumber202", "Validation failed.")); }
 
@@ -103,10 +101,9 @@ namespace ObvaRen.TagValidators.Series.Two
                     {
                         if (string.IsNullOrEmpty(CorrespondenceAddressReasonForTINExplain02) || !ValidatorHelpers.IsTextLengthValid(CorrespondenceAddressReasonForTINExplain02)) { errors.Add(new ValidationFailure("CorrespondenceAddressReasonForTINExplain02", "Validation failed.")); }
                     }
-                }
 
 
-                if (string.IsNullOrEmpty(CorrespondenceAddressCountryOfTaxResidence03) && string.IsNullOrEmpty(CorrespondenceAddressTaxIdentificationNumber203))
+                if (!string.IsNullOrEmpty(CorrespondenceAddressCountryOfTaxResidence03) || !string.IsNullOrEmpty(CorrespondenceAddressTaxIdentificationNumber203))
                 {
                     if (string.IsNullOrEmpty(CorrespondenceAddressCountryOfTaxResidence03) || !ValidatorHelpers.IsTextLengthValid(CorrespondenceAddressCountryOfTaxResidence03)) { errors.Add(new ValidationFailure("CorrespondenceAddressCountryOfTaxResidence03", "Validation failed.")); }
                     if (string.IsNullOrEmpty(CorrespondenceAddressTaxIdentificationNumber203) || !ValidatorHelpers.IsTextLengthValid(CorrespondenceAddressTaxIdentificationNumber203)) { errors.Add(new ValidationFailure("CorrespondenceAddressTaxIdentificationNumber203", "Validation failed.")); }
@@ -121,7 +118,7 @@ namespace ObvaRen.TagValidators.Series.Two
                     }
                 }
 
-                if (string.IsNullOrEmpty(CorrespondenceAddressCountryOfTaxResidence04) && string.IsNullOrEmpty(CorrespondenceAddressTaxIdentificationNumber204))
+                if (!string.IsNullOrEmpty(CorrespondenceAddressCountryOfTaxResidence04) || !string.IsNullOrEmpty(CorrespondenceAddressTaxIdentificationNumber204))
                 {
                     if (string.IsNullOrEmpty(CorrespondenceAddressCountryOfTaxResidence04) || !ValidatorHelpers.IsTextLengthValid(CorrespondenceAddressCountryOfTaxResidence04)) { errors.Add(new ValidationFailure("CorrespondenceAddressCountryOfTaxResidence04", "Validation failed.")); }
                     if (string.IsNullOrEmpty(CorrespondenceAddressTaxIdentificationNumber204) || !ValidatorHelpers.IsTextLengthValid(CorrespondenceAddressTaxIdentificationNumber204)) { errors.Add(new ValidationFailure("CorrespondenceAddressTaxIdentificationNumber204", "Validation failed.")); }
@@ -142,23 +139,23 @@ namespace ObvaRen.TagValidators.Series.Two
             if (string.IsNullOrEmpty(CorrespondenceAddressOccupation) || !ValidatorHelpers.IsTextLengthValid(CorrespondenceAddressOccupation)) { errors.Add(new ValidationFailure("CorrespondenceAddressOccupation", "Validation failed.")); }
 
 
-            if (string.IsNullOrEmpty(Telephone) || !ValidatorHelpers.IsTextLengthValid(Telephone))
+            if (string.IsNullOrEmpty(Telephone) || !ValidatorHelpers.IsTextLengthValid(Telephone) || !ValidatorHelpers.IsValidTelephoneNumber(Telephone))
             {
-                if (!ValidatorHelpers.IsValidTelephoneNumber(Telephone)) { errors.Add(new ValidationFailure("Telephone", "Validation failed.")); }
+                errors.Add(new ValidationFailure("Telephone", "Validation failed."));
             }
 
-            if (!IsMobileAvailable)
+            if (IsMobileAvailable)
             {
-                if (string.IsNullOrEmpty(Mobile) || !ValidatorHelpers.IsTextLengthValid(Mobile))
+                if (string.IsNullOrEmpty(Mobile) || !ValidatorHelpers.IsTextLengthValid(Mobile) || !ValidatorHelpers.IsValidPhoneNumber(Mobile))
                 {
-                    if (!ValidatorHelpers.IsValidPhoneNumber(Mobile)) { errors.Add(new ValidationFailure("Mobile", "Mobile number not valid.")); }
+                    errors.Add(new ValidationFailure("Mobile", "Mobile number not valid."));
                 }
             }
-            if (!IsEmailAvailable)
+            if (IsEmailAvailable)
             {
-                if (string.IsNullOrEmpty(Email) || !ValidatorHelpers.IsTextLengthValid(Email))
+                if (string.IsNullOrEmpty(Email) || !ValidatorHelpers.IsTextLengthValid(Email) || !ValidatorHelpers.IsValidEmail(Email))
                 {
-                    if (!ValidatorHelpers.IsValidEmail(Email)) { errors.Add(new ValidationFailure("Email", "Email is not valid.")); }
+                    errors.Add(new ValidationFailure("Email", "Email is not valid."));
                 }
             }
 
