@@ -1134,6 +1134,8 @@ namespace ObvaRen.Entities.Series.Two.Workflow
 
         public string FrthBOOtherOccupation { get; set; }
 
+        public string FrthBOOtherPassportNumber { get; set; }
+
         public string FrthBOOtherPostcode { get; set; }
 
         public string FrthBOOtherStreet { get; set; }
@@ -1242,6 +1244,8 @@ namespace ObvaRen.Entities.Series.Two.Workflow
 
         public string SBOOtherOccupation { get; set; }
 
+        public string SBOOtherPassportNumber { get; set; }
+
         public string SBOOtherPostcode { get; set; }
 
         public string SBOOtherStreet { get; set; }
@@ -1343,6 +1347,8 @@ namespace ObvaRen.Entities.Series.Two.Workflow
         public string TBOOtherNationality { get; set; }
 
         public string TBOOtherOccupation { get; set; }
+
+        public string TBOOtherPassportNumber { get; set; }
 
         public string TBOOtherPostcode { get; set; }
 

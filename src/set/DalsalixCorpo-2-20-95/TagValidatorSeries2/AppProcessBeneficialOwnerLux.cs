@@ -92,6 +92,7 @@ namespace ObvaRen.TagValidators.Series.Two
             var SBOOtherBirthPlace = JsonHelpers.GetValue<string>(entity, "SBOOtherBirthPlace");
             var SBOOtherNationality = JsonHelpers.GetValue<string>(entity, "SBOOtherNationality");
             var SBOOtherOccupation = JsonHelpers.GetValue<string>(entity, "SBOOtherOccupation");
+            var SBOOtherPassportNumber = JsonHelpers.GetValue<string>(entity, "SBOOtherPassportNumber");
             var SBOTINOneCountry = JsonHelpers.GetValue<string>(entity, "SBOTINOneCountry");
             var SBOTINOne = JsonHelpers.GetValue<string>(entity, "SBOTINOne");
             var SBOTINOneReason = JsonHelpers.GetValue<string>(entity, "SBOTINOneReason");
@@ -145,6 +146,7 @@ namespace ObvaRen.TagValidators.Series.Two
             var TBOOtherBirthPlace = JsonHelpers.GetValue<string>(entity, "TBOOtherBirthPlace");
             var TBOOtherNationality = JsonHelpers.GetValue<string>(entity, "TBOOtherNationality");
             var TBOOtherOccupation = JsonHelpers.GetValue<string>(entity, "TBOOtherOccupation");
+            var TBOOtherPassportNumber = JsonHelpers.GetValue<string>(entity, "TBOOtherPassportNumber");
             var TBOTINOneCountry = JsonHelpers.GetValue<string>(entity, "TBOTINOneCountry");
             var TBOTINOne = JsonHelpers.GetValue<string>(entity, "TBOTINOne");
             var TBOTINOneReason = JsonHelpers.GetValue<string>(entity, "TBOTINOneReason");
@@ -197,6 +199,7 @@ namespace ObvaRen.TagValidators.Series.Two
             var FrthBOOtherBirthPlace = JsonHelpers.GetValue<string>(entity, "FrthBOOtherBirthPlace");
             var FrthBOOtherNationality = JsonHelpers.GetValue<string>(entity, "FrthBOOtherNationality");
             var FrthBOOtherOccupation = JsonHelpers.GetValue<string>(entity, "FrthBOOtherOccupation");
+            var FrthBOOtherPassportNumber = JsonHelpers.GetValue<string>(entity, "FrthBOOtherPassportNumber");
             var FrthBOTINOneCountry = JsonHelpers.GetValue<string>(entity, "FrthBOTINOneCountry");
             var FrthBOTINOne = JsonHelpers.GetValue<string>(entity, "FrthBOTINOne");
             var FrthBOTINOneReason = JsonHelpers.GetValue<string>(entity, "FrthBOTINOneReason");
@@ -317,7 +320,7 @@ namespace ObvaRen.TagValidators.Series.Two
                     failures.Add(new ValidationFailure("FBOOtherPassportNumber", "Validation failed."));
                 }
             }
-            if (string.IsNullOrEmpty(FBOOtherPassportNumber) || !ValidatorHelpers.IsTextLengthValid(FBOOtherPassportNumber))
+            if (FBOTitle == "OTHERS" && (string.IsNullOrEmpty(FBOOtherPassportNumber) || !ValidatorHelpers.IsTextLengthValid(FBOOtherPassportNumber)))
             {
                 failures.Add(new ValidationFailure("FBOOtherPassportNumber", "Validation failed."));
             }
@@ -655,13 +658,12 @@ namespace ObvaRen.TagValidators.Series.Two
                     failures.Add(new ValidationFailure("SBOOtherOccupation", "Validation failed."));
                 }
             }
-            if (string.IsNullOrEmpty(FBOOtherPassportNumber) || !ValidatorHelpers.IsTextLengthValid(FBOOtherPassportNumber))
+            if (AddSecondBeneficialOwner == "YES" && SBOTitle == "OTHERS")
             {
-                failures.Add(new ValidationFailure("FBOOtherPassportNumber", "Validation failed."));
-            }
-            if (string.IsNullOrEmpty(FBOOtherPassportNumber) || !ValidatorHelpers.IsTextLengthValid(FBOOtherPassportNumber))
-            {
-                failures.Add(new ValidationFailure("FBOOtherPassportNumber", "Validation failed."));
+                if (string.IsNullOrEmpty(SBOOtherPassportNumber) || !ValidatorHelpers.IsTextLengthValid(SBOOtherPassportNumber))
+                {
+                    failures.Add(new ValidationFailure("SBOOtherPassportNumber", "Validation failed."));
+                }
             }
             if (AddSecondBeneficialOwner == "YES" && SBOTitle == "OTHERS")
             {
@@ -1000,13 +1002,12 @@ namespace ObvaRen.TagValidators.Series.Two
                     failures.Add(new ValidationFailure("TBOOtherOccupation", "Validation failed."));
                 }
             }
-            if (string.IsNullOrEmpty(FBOOtherPassportNumber) || !ValidatorHelpers.IsTextLengthValid(FBOOtherPassportNumber))
+            if (AddSecondBeneficialOwner == "YES" && AddThirdBeneficialOwner == "YES" && TBOTitle == "OTHERS")
             {
-                failures.Add(new ValidationFailure("FBOOtherPassportNumber", "Validation failed."));
-            }
-            if (string.IsNullOrEmpty(FBOOtherPassportNumber) || !ValidatorHelpers.IsTextLengthValid(FBOOtherPassportNumber))
-            {
-                failures.Add(new ValidationFailure("FBOOtherPassportNumber", "Validation failed."));
+                if (string.IsNullOrEmpty(TBOOtherPassportNumber) || !ValidatorHelpers.IsTextLengthValid(TBOOtherPassportNumber))
+                {
+                    failures.Add(new ValidationFailure("TBOOtherPassportNumber", "Validation failed."));
+                }
             }
             if (AddSecondBeneficialOwner == "YES" && AddThirdBeneficialOwner == "YES" && TBOTitle == "OTHERS")
             {
@@ -1345,13 +1346,12 @@ namespace ObvaRen.TagValidators.Series.Two
                     failures.Add(new ValidationFailure("FrthBOOtherOccupation", "Validation failed."));
                 }
             }
-            if (string.IsNullOrEmpty(FBOOtherPassportNumber) || !ValidatorHelpers.IsTextLengthValid(FBOOtherPassportNumber))
+            if (AddSecondBeneficialOwner == "YES" && AddThirdBeneficialOwner == "YES" && AddForthBeneficialOwner == "YES" && FrthBOTitle == "OTHERS")
             {
-                failures.Add(new ValidationFailure("FBOOtherPassportNumber", "Validation failed."));
-            }
-            if (string.IsNullOrEmpty(FBOOtherPassportNumber) || !ValidatorHelpers.IsTextLengthValid(FBOOtherPassportNumber))
-            {
-                failures.Add(new ValidationFailure("FBOOtherPassportNumber", "Validation failed."));
+                if (string.IsNullOrEmpty(FrthBOOtherPassportNumber) || !ValidatorHelpers.IsTextLengthValid(FrthBOOtherPassportNumber))
+                {
+                    failures.Add(new ValidationFailure("FrthBOOtherPassportNumber", "Validation failed."));
+                }
             }
             if (AddSecondBeneficialOwner == "YES" && AddThirdBeneficialOwner == "YES" && AddForthBeneficialOwner == "YES" && FrthBOTitle == "OTHERS")
             {
@@ -1381,7 +1381,7 @@ namespace ObvaRen.TagValidators.Series.Two
                     failures.Add(new ValidationFailure("FrthBOTINOneReasonExplanation", "Validation failed."));
                 }
             }
-            if (AddSecondBeneficialOwner == "YES" && AddThirdBeneficialOwner == "YES" && AddForthBeneficialOwner == "YES")
+            if (AddSecondBeneficialOwner == "YES" && AddThirdBeneficialOwner == "YES" && AddForthBeneficialOwner == "YES" && FrthBOTitle == "OTHERS")
             {
                 if (string.IsNullOrEmpty(FrthBORelationshipToThePolicyholder) || !ValidatorHelpers.IsTextLengthValid(FrthBORelationshipToThePolicyholder))
                 {
