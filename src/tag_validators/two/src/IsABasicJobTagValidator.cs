@@ -26,8 +26,8 @@ namespace ObvaRen.TagValidators.Series.Two
             RuleFor(model => model.Title).NotEmpty().WithMessage("JOB_TITLE_REQUIRED");
             
             RuleFor(model => model.EmployerPartial).Cascade(CascadeMode.StopOnFirstFailure).NotEmpty().WithMessage("EMPLOYER_INFO_REQUIRED");
-            RuleFor(model => model.EmployerPartial.ItemId).Cascade(CascadeMode.StopOnFirstFailure).NotEmpty().WithMessage("EMPLOYER_ID_REQUIRED").Must((arg) => IsValidEmployer(arg)).WithMessage("INVALID_EMPLOYER");
-            RuleFor(model => model.EmployerPartial.Name).Cascade(CascadeMode.StopOnFirstFailure).NotEmpty().WithMessage("EMPLOYER_NAME_REQUIRED");
+            RuleFor(model => model.EmployerPartial.ItemId).Cascade(CascadeMode.StopOnFirstFailure).NotEmpty().WithMessage("EMPLOYER_ID_REQUIRED").Must((arg) => IsValidEmployer(arg)).WithMessage("INVALID_EMPLOYER").When(model => model.EmployerPartial != null);
+            RuleFor(model => model.EmployerPartial.Name).Cascade(CascadeMode.StopOnFirstFailure).NotEmpty().WithMessage("EMPLOYER_NAME_REQUIRED").When(model => model.EmployerPartial != null);
 
             RuleFor(model => model.Status).NotEmpty().WithMessage("STATUS_REQUIRED").Must((arg) => IsValidJobStatus(arg)).WithMessage("INVALID_JOB_STATUS");
             
