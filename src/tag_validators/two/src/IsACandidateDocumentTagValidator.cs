@@ -24,11 +24,12 @@ namespace ObvaRen.TagValidators.Series.Two
             RuleFor(model => model.FileId).NotEmpty().WithMessage("EMAIL_REQUIRED");
             RuleFor(model => model.FileId).NotEmpty().WithMessage("FILEID_REQUIRED");
             RuleFor(model => model.CandidateId).NotEmpty().WithMessage("CANDIDATE_ID_REQUIRED").Must((arg) => BeAnExistingCandidate(arg)).WithMessage("INVALID_CANDIDATE");
-            RuleFor(model => model.UploadBy._id).NotEmpty().WithMessage("USERID_REQUIRED").Must((arg) => BeAnExistingUser(arg)).WithMessage("INVALID_USER");
+            RuleFor(model => model.UploadBy).NotNull().WithMessage("USERID_REQUIRED");
+            RuleFor(model => model.UploadBy._id).NotEmpty().WithMessage("USERID_REQUIRED").Must((arg) => BeAnExistingUser(arg)).WithMessage("INVALID_USER").When(model => model.UploadBy != null);
             RuleFor(model => model.Type).Must((arg) => IsValidTypes(arg)).WithMessage("INVALID_TYPE");
-            RuleFor(model => model.UploadBy.Name).NotNull().NotEmpty().WithMessage("MUST_HAVE_UPLOADER_NAME");
+            RuleFor(model => model.UploadBy.Name).NotNull().NotEmpty().WithMessage("MUST_HAVE_UPLOADER_NAME").When(model => model.UploadBy != null);
             RuleFor(model => model.UploadDate).NotNull().NotEmpty().WithMessage("UPLOAD_DATE_REQUIRED");
-            RuleFor(model => model.UploadBy.Email).NotEmpty().WithMessage("USERID_REQUIRED").Must((arg) => BeAnExistingUserByEmail(arg)).WithMessage("INVALID_USER");
+            RuleFor(model => model.UploadBy.Email).NotEmpty().WithMessage("USERID_REQUIRED").Must((arg) => BeAnExistingUserByEmail(arg)).WithMessage("INVALID_USER").When(model => model.UploadBy != null);
 
         }
         private bool IsValidTypes(string arg)
