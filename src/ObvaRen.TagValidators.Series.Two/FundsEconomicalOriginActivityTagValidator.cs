@@ -31,7 +31,7 @@ namespace ObvaRen.TagValidators.Series.Two
             foreach (var field in dateFieldsToValidate)
             {
                 string value = JsonHelpers.GetValue<string>(entity, field);
-                DateTime receivedDate = value != null ? Convert.ToDateTime(value).Date : DateTime.MinValue;
+                DateTime receivedDate = DateTime.TryParse(value, out var parsedDate) ? parsedDate.Date : DateTime.MinValue;
 
                 if (receivedDate >= DateTime.Now.Date)
                 {

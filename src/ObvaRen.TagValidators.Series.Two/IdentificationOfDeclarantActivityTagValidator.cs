@@ -28,7 +28,7 @@ namespace ObvaRen.TagValidators.Series.Two
             }
 
             string value1 = JsonHelpers.GetValue<string>(entity, "IncorporationDate");
-            DateTime receivedDate = !string.IsNullOrEmpty(value1) ? Convert.ToDateTime(value1).Date : DateTime.Today;
+            DateTime receivedDate = DateTime.TryParse(value1, out var parsedDate) ? parsedDate.Date : DateTime.Today;
 
             if (receivedDate.Date >= DateTime.Now.Date)
             {

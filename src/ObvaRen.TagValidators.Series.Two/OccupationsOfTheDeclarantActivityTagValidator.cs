@@ -35,7 +35,7 @@ namespace ObvaRen.TagValidators.Series.Two
             }
 
             string value2 = JsonHelpers.GetValue<string>(entity, "WorkingSince");
-            DateTime receivedDate = value2 != null ? Convert.ToDateTime(value2).Date : DateTime.Today;
+            DateTime receivedDate = DateTime.TryParse(value2, out var parsedDate) ? parsedDate.Date : DateTime.Today;
 
             if (receivedDate.Date > DateTime.Now.Date)
             {

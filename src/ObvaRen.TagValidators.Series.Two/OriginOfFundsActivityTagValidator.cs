@@ -31,7 +31,7 @@ namespace ObvaRen.TagValidators.Series.Two
                 }
 
                 string value1 = JsonHelpers.GetValue<string>(entity, "DonationDate");
-                DateTime receivedDate = value1 != null ? Convert.ToDateTime(value1).Date : DateTime.Today;
+                DateTime receivedDate = DateTime.TryParse(value1, out var parsedDate) ? parsedDate.Date : DateTime.Today;
 
                 if (receivedDate > DateTime.Now.Date)
                 {

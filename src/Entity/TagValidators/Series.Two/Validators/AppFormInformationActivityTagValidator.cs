@@ -113,7 +113,7 @@ public class AppFormInformationActivityTagValidator : ITagSpecificValidator
         foreach (var propertyName in DOBValidationProperties)
         {
             var propertyValue = JsonHelpers.GetValue<string>(entity, propertyName);
-            DateTime dob = !string.IsNullOrEmpty(propertyValue) ? Convert.ToDateTime(propertyValue).Date : DateTime.MinValue;
+            DateTime dob = DateTime.TryParse(propertyValue, out var parsedDate) ? parsedDate.Date : DateTime.MinValue;
             DateTime today = DateTime.Today;
 
             if (dob >= today)

@@ -107,7 +107,7 @@ public class AppFormInsuredActivityTagValidator : ITagSpecificValidator
         foreach (var propertyName in DOBValidationProperties)
         {
             var propertyValue = JsonHelpers.GetValue<string>(entity, propertyName);
-            DateTime dob = !string.IsNullOrEmpty(propertyValue) ? Convert.ToDateTime(propertyValue).Date : DateTime.Today;
+            DateTime dob = DateTime.TryParse(propertyValue, out var parsedDate) ? parsedDate.Date : DateTime.Today;
             DateTime today = DateTime.Today;
 
             if (!string.IsNullOrEmpty(propertyValue) && dob >= today)
