@@ -26,9 +26,9 @@ namespace ObvaRen.TagValidators.Series.Two
             }
 
             string value1 = JsonHelpers.GetValue<string>(entity, "DatetimeForRelativeOfTheDeclarant");
-            DateTime receivedDate = value1 != null ? Convert.ToDateTime(value1).Date : DateTime.Today;
+            DateTime receivedDate = DateTime.TryParse(value1, out var parsedDate) ? parsedDate.Date : DateTime.Today;
 
-            if (receivedDate.Date >= DateTime.Now.Date)
+            if (receivedDate.Date > DateTime.Now.Date)
             {
                 failures.Add(new ValidationFailure("InvalidDate", "Date should not be future date"));
             }

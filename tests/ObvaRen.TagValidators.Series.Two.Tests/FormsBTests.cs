@@ -50,9 +50,8 @@ namespace ObvaRen.TagValidators.Series.Two.Tests
             Assert.Equal(new[] { "Date: Date should not be future date." }, Failures("TransferInstructionIdentityActivityTagValidator", "TransferInstructionIdentityActivity", "{'Date':'" + future + "'}"));
             Assert.Empty(Failures("TransferInstructionIdentityActivityTagValidator", "TransferInstructionIdentityActivity", "{'Date':'" + today + "'}"));
             Assert.Empty(Failures("DocumentsToBeProvidedToEvbeRoActivityTagValidator", "DocumentsToBeProvidedToEvbeRoActivity", "{'IntermediaryDate':'" + today + "'}"));
-            // Today counts as future here, and a missing date is taken as today.
             Assert.Empty(Failures("OccupationsOfTheDeclarantActivityTagValidator", "OccupationsOfTheDeclarantActivity", "{'WorkingSince':'" + today + "'}"));
-            Assert.Equal(new[] { "InvalidDate: Date should not be future date" }, Failures("RelativeOfTheDeclarantActivityTagValidator", "RelativeOfTheDeclarantActivity", "{}"));
+            Assert.Empty(Failures("RelativeOfTheDeclarantActivityTagValidator", "RelativeOfTheDeclarantActivity", "{}"));
             // The donation date is checked only for a donation under private seal.
             Assert.Empty(Failures("OriginOfFundsActivityTagValidator", "OriginOfFundsActivity", "{'DonationDate':'" + future + "'}"));
             Assert.Equal(new[] { "InvalidDate: Date should not be future date." }, Failures("OriginOfFundsActivityTagValidator", "OriginOfFundsActivity", "{'DonationGiftUnderPrivateSeal':'True','DonationDate':'" + future + "'}"));
