@@ -109,14 +109,15 @@ namespace ObvaRen.TagValidators.Series.Two.Tests
         }
 
         [Fact]
-        public void FilesInCartOrWishlistNeedTheUserAndAnAudioParent()
+        public void FilesInCartOrWishlistNeedTheUserAndAFileParent()
         {
-            var store = With(Connection("File", "f1", "BusinessFile", "bf1", "Voice-Overed-Audio-File-Of-Audio-File"));
+            var store = With(Connection("File", "f1", "BusinessFile", "bf1", "Business-File-Of-File"));
             Assert.Empty(Failures("FileInUserCartTagValidator", "Connection", Connection("User", "u1", "BusinessFile", "bf1"), store, "u1"));
+            Assert.Empty(Failures("FileInUserWishlistTagValidator", "Connection", Connection("User", "u1", "BusinessFile", "bf1"), store, "u1"));
             Assert.Equal(new[] { "ChildEntityID: User Must Be logged in", "ParentEntityID: Business file does not have a corresponding file with tag \"Business-File-Of-File\"" },
                 Failures("FileInUserWishlistTagValidator", "Connection", Connection("User", "u1", "BusinessFile", "bf2"), store, "u2"));
             Assert.Equal(new[] { "ParentEntityID: Connection already exists" }, Failures("FileInUserCartTagValidator", "Connection", Connection("User", "u1", "BusinessFile", "bf1"),
-                With(Connection("File", "f1", "BusinessFile", "bf1", "Voice-Overed-Audio-File-Of-Audio-File"), Connection("User", "u1", "BusinessFile", "bf1", "File-In-User-Cart")), "u1"));
+                With(Connection("File", "f1", "BusinessFile", "bf1", "Business-File-Of-File"), Connection("User", "u1", "BusinessFile", "bf1", "File-In-User-Cart")), "u1"));
             Assert.Equal(new[] { "ParentEntityID: Converted File Must exist", "ChildEntityID: Dynamic wave graph  File Must exist" },
                 Failures("WaveGraphDynamicOfConvAudioFileValidator", "Connection", Connection("File", "f2", "File", "f1"), Store));
         }

@@ -66,7 +66,7 @@ namespace ObvaRen.TagValidators.Series.Two
         private bool HaveACorresPondingFile(EntityBase entity, string postId)
         {
             var connection = entity as Connection;
-            return validationRepository.HasAParent("BusinessFile", connection.ChildEntityID, "File", new string[] { "Voice-Overed-Audio-File-Of-Audio-File" });
+            return validationRepository.HasAParent("BusinessFile", connection.ChildEntityID, "File", new string[] { "Business-File-Of-File" });
         }
         public override ValidationResult IsSatisfiedby(EntityBase entity)
         {
