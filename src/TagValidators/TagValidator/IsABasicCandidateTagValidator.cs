@@ -128,7 +128,7 @@ namespace ObvaRen.TagValidators.Series.Two
 
         private bool BeExistingPersons(List<PersonPartial> personPartials)
         {
-            var personIds = personPartials.Select(i => i._id);
+            var personIds = (personPartials ?? new List<PersonPartial>()).Select(i => i._id);
             return validationRepository.GetItems<Person>(x => personIds.Contains(x.ItemId)).Count() == personIds.Count();
         }
 
