@@ -54,6 +54,7 @@ namespace ObvaRen.TagValidators.Series.Two.TagBasedValidators.PRIVALIO
                 IsSexValid && IsDateOfBirthValid && IsCountryValid && IsPhoneNumberValid && IsMobileCountryCodeValid && IsDepartmentValid;
             }
 
+            if (!IsAllowdToUpdate(currentData.CreatedBy)) return false;
             bool IsCompanyNameValid_UpdatePersonModel = person.CompanyName != currentData.CompanyName? IsAValidPartnerName(person.CompanyName): true;
             bool IsCompanyIdValid_UpdatePersonModel = person.EpwCompanyId.ToString() != currentData.EpwCompanyId.ToString()? IsAValidCompanyId(person): true;
             bool IsOrganizationValid_UpdatePersonModel = person.Organization != currentData.Organization? IsAValidSubsidiaryName(person): true;
@@ -90,7 +91,7 @@ namespace ObvaRen.TagValidators.Series.Two.TagBasedValidators.PRIVALIO
             var securityContext = _siteToken.GetSecurityContext();
             string userId = securityContext.UserId;
             var roles = securityContext.Roles.ToList();
-            if(userId.Equals(CreatorId) || roles.Contains("admin"))
+            if(userId != null && userId.Equals(CreatorId) || roles.Contains("admin"))
             {
                 return true;
             }
