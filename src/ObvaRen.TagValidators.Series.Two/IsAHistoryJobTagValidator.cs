@@ -15,7 +15,8 @@ namespace ObvaRen.TagValidators.Series.Two
         {
             this.validationRepository = validationRepository;
             this.siteToken = siteToken;
-            RuleFor(m => m.PerformedBy._id).Must(BeAnExistingPerson).WithMessage("INVALID_PERFORMER");
+            RuleFor(m => m.PerformedBy).NotNull().WithMessage("INVALID_PERFORMER");
+            RuleFor(m => m.PerformedBy._id).Must(BeAnExistingPerson).WithMessage("INVALID_PERFORMER").When(m => m.PerformedBy != null);
             RuleFor(m => m.EventName).NotEmpty().WithMessage("EVENT_NAME_REQUIRED");
             RuleFor(m => m.EventDate).NotEmpty().WithMessage("EVENT_DATE_REQUIRED").Must(IsValidDate).WithMessage("INVALID_DATE");
             RuleFor(m => m.EntityName).NotEmpty().WithMessage("ENTITY_NAME_REQUIRED");

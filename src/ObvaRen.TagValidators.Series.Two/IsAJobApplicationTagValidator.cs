@@ -21,11 +21,12 @@ namespace ObvaRen.TagValidators.Series.Two
             this.siteToken = siteToken;
 
             RuleFor(m => m.JobId).NotEmpty().WithMessage("JOBID_REQUIRED").Must(IsValidJob).WithMessage("INVALID_JOB");
-            RuleFor(m => m.CandidatePartial._id).NotEmpty().WithMessage("CANDIDATEID_REQUIRED").Must(IsValidCandidate).WithMessage("INVALID_CANDIDATE"); ;
+            RuleFor(m => m.CandidatePartial).NotNull().WithMessage("CANDIDATEID_REQUIRED");
+            RuleFor(m => m.CandidatePartial._id).NotEmpty().WithMessage("CANDIDATEID_REQUIRED").Must(IsValidCandidate).WithMessage("INVALID_CANDIDATE").When(m => m.CandidatePartial != null); ;
             RuleFor(m => m.Status).Must(IsValidStatus).WithMessage("STATUS_NOT_VALID");
-            RuleFor(m => m.CandidatePartial.Consultants).Must(IsAValidPerson).WithMessage("INVALID_CONSULTANTS");
-            RuleFor(m => m.CandidatePartial.UserId).Must(IsAValidUser).WithMessage("INVALID_USER");
-            RuleFor(m => m.CandidatePartial.PersonId).Must(IsAValidPerson).WithMessage("INVALID_USER");
+            RuleFor(m => m.CandidatePartial.Consultants).Must(IsAValidPerson).WithMessage("INVALID_CONSULTANTS").When(m => m.CandidatePartial != null);
+            RuleFor(m => m.CandidatePartial.UserId).Must(IsAValidUser).WithMessage("INVALID_USER").When(m => m.CandidatePartial != null);
+            RuleFor(m => m.CandidatePartial.PersonId).Must(IsAValidPerson).WithMessage("INVALID_USER").When(m => m.CandidatePartial != null);
 
         }
 

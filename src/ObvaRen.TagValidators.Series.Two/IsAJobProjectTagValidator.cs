@@ -18,8 +18,9 @@ namespace ObvaRen.TagValidators.Series.Two
             this.validationRepository = validationRepository;
             this.siteToken = siteToken;
 
-            RuleFor(m => m.JobPartial._id).NotEmpty().WithMessage("JOBPARTIAL_ID_REQUIRED").Must(IsValidJobID).WithMessage("JOB_ID_NOT_VALID");
-            RuleFor(m => m.JobPartial.EmployerPartial.ItemId).NotEmpty().WithMessage("JOBPARTIAL_EMPLOYERPARTIAL_ID_REQUIRED").Must(IsValidEmployerID).WithMessage("EMPLOYER_ID_NOT_VALID");
+            RuleFor(m => m.JobPartial).NotNull().WithMessage("JOBPARTIAL_ID_REQUIRED");
+            RuleFor(m => m.JobPartial._id).NotEmpty().WithMessage("JOBPARTIAL_ID_REQUIRED").Must(IsValidJobID).WithMessage("JOB_ID_NOT_VALID").When(m => m.JobPartial != null);
+            RuleFor(m => m.JobPartial.EmployerPartial.ItemId).NotEmpty().WithMessage("JOBPARTIAL_EMPLOYERPARTIAL_ID_REQUIRED").Must(IsValidEmployerID).WithMessage("EMPLOYER_ID_NOT_VALID").When(m => m.JobPartial != null);
             RuleFor(m => m.ApplicationIds).Must(IsValidApplicationId).WithMessage("INVALID_APPLICATIONID");
         }
 

@@ -16,9 +16,10 @@ namespace ObvaRen.TagValidators.Series.Two.TagBasedValidators.JobPortal
             this.validationRepository = validationRepository;
             this.siteToken = siteToken;
             RuleFor(m => m.TargetApplications).NotEmpty().WithMessage("TARGETAPPLICATIONS_REQUIRED").Must(IsApplicationsValid).WithMessage("ALL_APPLICAIONSID_ARE_NOT_VALID");
-            RuleFor(m => m.PerformedBy.Email).NotEmpty().WithMessage("PERFORMEDBY_EMAIL_REQUIRED").Must(IsPersonValid).WithMessage("PERSONEMAIL_NOT_VALID");
-            RuleFor(m => m.PerformedBy._id).NotEmpty().WithMessage("PERFORMEDBY_ID_REQUIRED").Must(IsPersonIDValid).WithMessage("ID_NOT_VALID");
-            RuleFor(m => m.PerformedBy.Name).NotEmpty().WithMessage("PERFORMEDBY_NAME_REQUIRED");
+            RuleFor(m => m.PerformedBy).NotNull().WithMessage("PERFORMEDBY_ID_REQUIRED");
+            RuleFor(m => m.PerformedBy.Email).NotEmpty().WithMessage("PERFORMEDBY_EMAIL_REQUIRED").Must(IsPersonValid).WithMessage("PERSONEMAIL_NOT_VALID").When(m => m.PerformedBy != null);
+            RuleFor(m => m.PerformedBy._id).NotEmpty().WithMessage("PERFORMEDBY_ID_REQUIRED").Must(IsPersonIDValid).WithMessage("ID_NOT_VALID").When(m => m.PerformedBy != null);
+            RuleFor(m => m.PerformedBy.Name).NotEmpty().WithMessage("PERFORMEDBY_NAME_REQUIRED").When(m => m.PerformedBy != null);
             RuleFor(m => m.ProjectId).NotEmpty().WithMessage("PROJECTID_REQUIRED").Must(IsProjectIdValid).WithMessage("PROJECTID_NOT_VALID");
         }
         private bool IsApplicationsValid(List<JobApplicationPartial> arg)
