@@ -27,19 +27,19 @@ namespace ObvaRen.TagValidators.Series.Two
 
             string m3 = "Number of character limit exceeded.";
 
-            RuleFor(p => p.BasicInformation.Name).Cascade(CascadeMode.Stop).Must(ValidatorHelpers.isValidTextLength40).WithMessage(m3);
-            RuleFor(p => p.BasicInformation.Description).Cascade(CascadeMode.Stop).Must(ValidatorHelpers.isValidMaxTextLength1000).WithMessage(m3);
-            RuleFor(p => p.BasicInformation.Type).Cascade(CascadeMode.Stop).Must(ValidatorHelpers.isValidTextLength40).WithMessage(m3);
+            RuleFor(p => p.BasicInformation.Name).Cascade(CascadeMode.Stop).Must(ValidatorHelpers.isValidTextLength40).WithMessage(m3).When(p => p.BasicInformation != null);
+            RuleFor(p => p.BasicInformation.Description).Cascade(CascadeMode.Stop).Must(ValidatorHelpers.isValidMaxTextLength1000).WithMessage(m3).When(p => p.BasicInformation != null);
+            RuleFor(p => p.BasicInformation.Type).Cascade(CascadeMode.Stop).Must(ValidatorHelpers.isValidTextLength40).WithMessage(m3).When(p => p.BasicInformation != null);
 
-            RuleFor(p => p.Location.Address).Cascade(CascadeMode.Stop).Must(ValidatorHelpers.isValidTextLength200).WithMessage(m3);
+            RuleFor(p => p.Location.Address).Cascade(CascadeMode.Stop).Must(ValidatorHelpers.isValidTextLength200).WithMessage(m3).When(p => p.Location != null);
 
             
-            RuleFor(p => p.Information.MinimumPrice).Cascade(CascadeMode.Stop).Must(ValidatorHelpers.isValidNumberOfDigit).WithMessage(m3);
-            RuleFor(p => p.Information.MaximumPrice).Cascade(CascadeMode.Stop).Must(ValidatorHelpers.isValidNumberOfDigit).WithMessage(m3);
+            RuleFor(p => p.Information.MinimumPrice).Cascade(CascadeMode.Stop).Must(ValidatorHelpers.isValidNumberOfDigit).WithMessage(m3).When(p => p.Information != null);
+            RuleFor(p => p.Information.MaximumPrice).Cascade(CascadeMode.Stop).Must(ValidatorHelpers.isValidNumberOfDigit).WithMessage(m3).When(p => p.Information != null);
 
 
-            RuleFor(p => p.ContactInformation.Email).Cascade(CascadeMode.Stop).Must(ValidatorHelpers.isValidTextLength50).WithMessage(m3);
-            RuleFor(p => p.ContactInformation.Website).Cascade(CascadeMode.Stop).Must(ValidatorHelpers.isValidTextLength200).WithMessage(m3);
+            RuleFor(p => p.ContactInformation.Email).Cascade(CascadeMode.Stop).Must(ValidatorHelpers.isValidTextLength50).WithMessage(m3).When(p => p.ContactInformation != null);
+            RuleFor(p => p.ContactInformation.Website).Cascade(CascadeMode.Stop).Must(ValidatorHelpers.isValidTextLength200).WithMessage(m3).When(p => p.ContactInformation != null);
         }
 
         private bool isAdminUser(Hotel arg)

@@ -22,43 +22,46 @@ namespace ObvaRen.TagValidators.Series.Two
                 .Must(IsLoggedInUser)
                 .WithMessage(ERR_MSG_NOT_LOC_USER);
 
+            RuleFor(p => p.QuotationInfo).NotNull().WithMessage("ERR_MSG_REQUIRED");
             RuleFor(p => p.QuotationInfo.ClientName)
                 .Cascade(CascadeMode.StopOnFirstFailure)
                 .Must(ValidatorHelpers.IsValid).WithMessage("ERR_MSG_REQUIRED")
-                .Must(ValidatorHelpers.IsTextLength40).WithMessage("ERR_MSG_CHAR_EXCEED");
+                .Must(ValidatorHelpers.IsTextLength40).WithMessage("ERR_MSG_CHAR_EXCEED").When(p => p.QuotationInfo != null);
 
             RuleFor(p => p.QuotationInfo.GroupName)
                 .Cascade(CascadeMode.StopOnFirstFailure)
                 .Must(ValidatorHelpers.IsValid).WithMessage("ERR_MSG_REQUIRED")
-                .Must(ValidatorHelpers.IsTextLength40).WithMessage("ERR_MSG_CHAR_EXCEED");
+                .Must(ValidatorHelpers.IsTextLength40).WithMessage("ERR_MSG_CHAR_EXCEED").When(p => p.QuotationInfo != null);
 
             RuleFor(p => p.QuotationInfo.Currency)
                 .Cascade(CascadeMode.StopOnFirstFailure)
-                .Must(ValidatorHelpers.IsValid).WithMessage("ERR_MSG_REQUIRED");
+                .Must(ValidatorHelpers.IsValid).WithMessage("ERR_MSG_REQUIRED").When(p => p.QuotationInfo != null);
 
             RuleFor(p => p.QuotationInfo.Amount)
                 .Cascade(CascadeMode.StopOnFirstFailure)
-                .Must(ValidatorHelpers.IsValid).WithMessage("ERR_MSG_REQUIRED");
+                .Must(ValidatorHelpers.IsValid).WithMessage("ERR_MSG_REQUIRED").When(p => p.QuotationInfo != null);
 
+            RuleFor(p => p.NumberOfDelegates).NotNull().WithMessage("ERR_MSG_REQUIRED");
             RuleFor(p => p.NumberOfDelegates.TotalPAX)
                 .Cascade(CascadeMode.StopOnFirstFailure)
-                .Must(ValidatorHelpers.IsValid).WithMessage("ERR_MSG_REQUIRED");
+                .Must(ValidatorHelpers.IsValid).WithMessage("ERR_MSG_REQUIRED").When(p => p.NumberOfDelegates != null);
 
             RuleFor(p => p.NumberOfDelegates.TotalStaff)
                 .Cascade(CascadeMode.StopOnFirstFailure)
-                .Must(ValidatorHelpers.IsValid).WithMessage("ERR_MSG_REQUIRED");
+                .Must(ValidatorHelpers.IsValid).WithMessage("ERR_MSG_REQUIRED").When(p => p.NumberOfDelegates != null);
 
             RuleFor(p => p.Destination)
                 .Cascade(CascadeMode.StopOnFirstFailure)
                 .Must(IsValidListOfDestination).WithMessage("ERR_MSG_INVALID_DESTINATION");
 
+            RuleFor(p => p.PeriodOfTravelling).NotNull().WithMessage("ERR_MSG_REQUIRED");
             RuleFor(p => p.PeriodOfTravelling.StartTime)
                 .Cascade(CascadeMode.StopOnFirstFailure)
-                .Must(ValidatorHelpers.IsValid).WithMessage("ERR_MSG_REQUIRED");
+                .Must(ValidatorHelpers.IsValid).WithMessage("ERR_MSG_REQUIRED").When(p => p.PeriodOfTravelling != null);
 
             RuleFor(p => p.PeriodOfTravelling.EndTime)
                 .Cascade(CascadeMode.StopOnFirstFailure)
-                .Must(ValidatorHelpers.IsValid).WithMessage("ERR_MSG_REQUIRED");
+                .Must(ValidatorHelpers.IsValid).WithMessage("ERR_MSG_REQUIRED").When(p => p.PeriodOfTravelling != null);
 
             RuleFor(p => p.Hotel)
                 .Cascade(CascadeMode.StopOnFirstFailure)
