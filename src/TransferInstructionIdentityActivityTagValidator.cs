@@ -46,7 +46,6 @@ public class TransferInstructionIdentityActivityTagValidator : ITagSpecificValid
         if (!string.IsNullOrEmpty(date) && !DateTime.TryParse(date, out intDate))
         {
             failures.Add(new ValidationFailure("Date", "Date is invalid"));
-            intDate = DateTime.Today;
         }
         intDate = intDate.Date;
         if (intDate > DateTime.Today)
