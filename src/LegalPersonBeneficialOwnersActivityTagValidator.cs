@@ -75,7 +75,7 @@ namespace ObvaRen.TagValidators.Series.Two
                     if (addOption == "YES" || field != "SecondBeneficialOwnerDateOfBirth")
                         failures.Add(new ValidationFailure(field, "This field is required."));
                 }
-                else if (!DateTime.TryParse(value, out var parsedDate) || parsedDate.Date >= DateTime.Now.Date)
+                else if (!ValidatorHelpers.IsValidDate(value))
                 {
                     failures.Add(new ValidationFailure(field, "Date should not be future date."));
                 }

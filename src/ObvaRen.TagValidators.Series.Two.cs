@@ -108,7 +108,7 @@ namespace ObvaRen.TagValidators.Series.Two
             {
                 validationFailures.Add(new("FirstPolicyHolderRepresentativeDateOfBirth", "This field is required."));
             }
-            else if (!DateTime.TryParse(dob, out var dobDate) || dobDate.Date >= DateTime.Today)
+            else if (!ValidatorHelpers.IsValidDate(dob))
             {
                 validationFailures.Add(new("FirstPolicyHolderRepresentativeDateOfBirth", "Date should not be future date."));
             }
@@ -345,7 +345,7 @@ namespace ObvaRen.TagValidators.Series.Two
             }
 
             var dobFromDiretor = JsonHelpers.GetValue<string>(entity, "FirstPolicyHolderDateOfBirth");
-            if (!DateTime.TryParse(dobFromDiretor, out var firstDob) || firstDob.Date >= DateTime.Today)
+            if (!ValidatorHelpers.IsValidDate(dobFromDiretor))
             {
                 validationFailures.Add(new("InvalidDate", $"Date should not be future date"));
             }
@@ -363,7 +363,7 @@ namespace ObvaRen.TagValidators.Series.Two
 
                 }
                 var dob = JsonHelpers.GetValue<string>(entity, "SecondPolicyHolderDateOfBirth");
-                if (!DateTime.TryParse(dob, out var secondDob) || secondDob.Date >= DateTime.Today)
+                if (!ValidatorHelpers.IsValidDate(dob))
                 {
                     validationFailures.Add(new("InvalidDate", $"Date should not be future date"));
                 }
