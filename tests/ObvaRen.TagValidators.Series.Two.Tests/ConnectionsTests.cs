@@ -13,6 +13,7 @@ namespace ObvaRen.TagValidators.Series.Two.Tests
             "'" + Galri + "Minute': [ {'ItemId':'m1'} ], '" + Galri + "Category': [ {'ItemId':'c1'} ], '" + Galri + "Event': [ {'ItemId':'e1'} ], " +
             "'" + Entities + "Workflow.WorkflowPathDefined': [ {'ItemId':'wp1'} ], '" + Entities + "Workflow.WorkflowPathDefinedInstance': [ {'ItemId':'wi1'} ], " +
             "'" + Entities + "PrimaryEntities.PRIVALIO.PRIVALIOWorkflow': [ {'ItemId':'pw1'} ], " +
+            "'" + Entities + "PrimaryEntities.SAA.Course': [ {'ItemId':'co1','CourseCategory':'self-learning'}, {'ItemId':'co2','CourseCategory':'classroom'} ], " +
             "'Connection': [ " + Connection("PRIVALIOWorkflow", "pw1", "File", "f3") + ", " + Connection("File", "f2", "File", "f1", "Business-File-Of-File") + ", " +
             Connection("File", "f2", "File", "w1", "Other-Tag") + " ] }";
 
@@ -74,6 +75,14 @@ namespace ObvaRen.TagValidators.Series.Two.Tests
             Assert.Equal(new[] { "ChildEntityID: You are not LoggedIn user" }, Run("FileOfMinute", "Minute", "m1", "File", "f1", null));
             Assert.Equal(new[] { ": You are not LoggedIn user" }, Run("FileOfProcessTagValidator", "WorkflowPathDefined", "wp1", "File", "f1", null));
             Assert.Empty(Run("ProfileImageOfCustomer", "Customer", "cu1", "File", "f1", null));
+        }
+
+        [Fact]
+        public void SelfLearningCourseIsRequestedByTheUserItNames()
+        {
+            Assert.Empty(Run("SaaSelfLearningCourseModule", "Course", "co1", "User", "u1"));
+            Assert.Equal(new[] { "ChildEntityID: You are pretending to be a different user.", "ParentEntityID: The course you've requested isn't of a self-learning type." },
+                Run("SaaSelfLearningCourseModule", "Course", "co2", "User", "u2"));
         }
 
         [Fact]

@@ -19,13 +19,13 @@ namespace ObvaRen.TagValidators.Series.Two.TagBasedValidators.SLPP
             When(model => model.GetType() == typeof(Connection), () =>
             {
                 RuleFor(model => ((Connection)model).ChildEntityID).Cascade(CascadeMode.StopOnFirstFailure).Must(IsValidUserRequest).WithMessage("You are pretending to be a different user.");
-                RuleFor(model => ((Course)model).CourseCategory).Cascade(CascadeMode.StopOnFirstFailure).Must(IsRequestedCourseSelfLearningCategory).WithMessage("The course you've requested isn't of a self-learning type.");
+                RuleFor(model => ((Connection)model).ParentEntityID).Cascade(CascadeMode.StopOnFirstFailure).Must(IsRequestedCourseSelfLearningCategory).WithMessage("The course you've requested isn't of a self-learning type.");
             });
         }
 
         private bool IsRequestedCourseSelfLearningCategory(EntityBase arg1, string courseId)
         {
-            return (arg1 as Course).CourseCategory == "self-learning" ? true : false;
+            return (validationRepository.GetFullItemById(courseId, "Course", typeof(Course)) as Course)?.CourseCategory == "self-learning" ? true : false;
         }
 
         private bool IsValidUserRequest(EntityBase arg1, string userId)
