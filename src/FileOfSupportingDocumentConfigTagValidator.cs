@@ -20,12 +20,15 @@ namespace ObvaRen.TagValidators.Series.Two
             this.validationRepository = validationRepository;
             this.siteToken = siteToken;
 
-            RuleFor(model => (Connection)model).Cascade(CascadeMode.Stop).Must(IsLoginUser).WithMessage("You are not LoggedIn user");
-            RuleFor(model => ((Connection)model).ParentEntityID).Cascade(CascadeMode.Stop).Must(IsConnectionAlreadyExist).WithMessage("Connection already exists");
-            RuleFor(model => ((Connection)model).ParentEntityID).Cascade(CascadeMode.Stop).Must(IsParentChildNameValid).WithMessage("ParentName or ChildName is invalid for this Tag");
-            RuleFor(model => (Connection)model).Cascade(CascadeMode.Stop).Must(NotSameId).WithMessage("Parent and child id are same");
-            RuleFor(model => (Connection)model).Cascade(CascadeMode.Stop).Must(FileExist).WithMessage("There is no file for this child id");
-            RuleFor(model => (Connection)model).Cascade(CascadeMode.Stop).Must(SupportingDocumentConfigExist).WithMessage("There is no SupportingDocumentConfig for this parent id");
+            When(model => model.GetType() == typeof(Connection), () =>
+            {
+                RuleFor(model => (Connection)model).Cascade(CascadeMode.Stop).Must(IsLoginUser).WithMessage("You are not LoggedIn user");
+                RuleFor(model => ((Connection)model).ParentEntityID).Cascade(CascadeMode.Stop).Must(IsConnectionAlreadyExist).WithMessage("Connection already exists");
+                RuleFor(model => ((Connection)model).ParentEntityID).Cascade(CascadeMode.Stop).Must(IsParentChildNameValid).WithMessage("ParentName or ChildName is invalid for this Tag");
+                RuleFor(model => (Connection)model).Cascade(CascadeMode.Stop).Must(NotSameId).WithMessage("Parent and child id are same");
+                RuleFor(model => (Connection)model).Cascade(CascadeMode.Stop).Must(FileExist).WithMessage("There is no file for this child id");
+                RuleFor(model => (Connection)model).Cascade(CascadeMode.Stop).Must(SupportingDocumentConfigExist).WithMessage("There is no SupportingDocumentConfig for this parent id");
+            });
 
         }
 

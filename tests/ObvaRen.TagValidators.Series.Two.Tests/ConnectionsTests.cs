@@ -12,7 +12,7 @@ namespace ObvaRen.TagValidators.Series.Two.Tests
             "{'ItemId':'f2','Tags':['File','Is-An-Audio']}, {'ItemId':'f3','Tags':['File']}, {'ItemId':'w1','Tags':['File','Is-A-Wave-Graph']} ], " +
             "'" + Galri + "Minute': [ {'ItemId':'m1'} ], '" + Galri + "Category': [ {'ItemId':'c1'} ], '" + Galri + "Event': [ {'ItemId':'e1'} ], " +
             "'" + Entities + "Workflow.WorkflowPathDefined': [ {'ItemId':'wp1'} ], '" + Entities + "Workflow.WorkflowPathDefinedInstance': [ {'ItemId':'wi1'} ], " +
-            "'" + Entities + "PrimaryEntities.PRIVALIO.PRIVALIOWorkflow': [ {'ItemId':'pw1'} ], " +
+            "'" + Entities + "PrimaryEntities.PRIVALIO.PRIVALIOWorkflow': [ {'ItemId':'pw1'} ], '" + Entities + "Workflow.SupportingDocumentConfig': [ {'ItemId':'sdc1'} ], " +
             "'" + Entities + "PrimaryEntities.SAA.Course': [ {'ItemId':'co1','CourseCategory':'self-learning'}, {'ItemId':'co2','CourseCategory':'classroom'} ], " +
             "'Connection': [ " + Connection("PRIVALIOWorkflow", "pw1", "File", "f3") + ", " + Connection("File", "f2", "File", "f1", "Business-File-Of-File") + ", " +
             Connection("File", "f2", "File", "w1", "Other-Tag") + " ] }";
@@ -27,6 +27,8 @@ namespace ObvaRen.TagValidators.Series.Two.Tests
         [InlineData("ProfileImageOfCustomer", "Customer", "cu1", "File", "f1", "Customer", "cu1", "File", "f9", "ParentEntityID: File Must exist")]
         [InlineData("InstanceOfWorkflowPathDefined", "WorkflowPathDefined", "wp1", "WorkflowPathDefinedInstance", "wi1", "WorkflowPathDefined", "wp1", "File", "wi1",
             "ParentEntityID: ParentName or ChildName is invalid for this Tag")]
+        [InlineData("FileOfSupportingDocumentConfigTagValidator", "SupportingDocumentConfig", "sdc1", "File", "f1", "SupportingDocumentConfig", "sdc9", "File", "f1",
+            ": There is no SupportingDocumentConfig for this parent id")]
         [InlineData("IsAnOrganization", "Organization", "o1", "Person", "p1", "Organization", "o1", "Person", "p1", null)]
         public void HostRunsValidatorOnGoodAndBadConnection(string validator, string parentName, string parentId, string childName, string childId,
             string badParentName, string badParentId, string badChildName, string badChildId, string failure)
@@ -75,6 +77,12 @@ namespace ObvaRen.TagValidators.Series.Two.Tests
             Assert.Equal(new[] { "ChildEntityID: You are not LoggedIn user" }, Run("FileOfMinute", "Minute", "m1", "File", "f1", null));
             Assert.Equal(new[] { ": You are not LoggedIn user" }, Run("FileOfProcessTagValidator", "WorkflowPathDefined", "wp1", "File", "f1", null));
             Assert.Empty(Run("ProfileImageOfCustomer", "Customer", "cu1", "File", "f1", null));
+        }
+
+        [Fact]
+        public void OnlyConnectionsAreRuledOn()
+        {
+            Assert.Empty(Failures("FileOfSupportingDocumentConfigTagValidator", "File", "{'ItemId':'f9'}", Store, "u1"));
         }
 
         [Fact]
