@@ -60,7 +60,7 @@ namespace ObvaRen.TagValidators.Series.Two
         private bool NotBeConnected(EntityBase arg1, string arg2)
         {
             var connection = arg1 as Connection;
-            return !validationRepository.IsConnectionWithTagsExists(connection.ParentEntityName, connection.ParentEntityID, connection.ChildEntityName, connection.ChildEntityID, new[] { "Business-File-Of-File" });
+            return !validationRepository.IsConnectionWithTagsExists(connection.ParentEntityName, connection.ParentEntityID, connection.ChildEntityName, connection.ChildEntityID, new[] { "Wave-Graph-Dynamic-Of-Conv-Audio-File" });
         }
 
         private bool CreatedByLoggedInUser(EntityBase arg1, string arg2)

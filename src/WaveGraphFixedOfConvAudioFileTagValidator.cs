@@ -53,7 +53,7 @@ namespace ObvaRen.TagValidators.Series.Two
             var connection = arg1 as Connection;
 
             return !validationRepository.IsConnectionWithTagsExists(connection.ParentEntityName, connection.ParentEntityID,
-                 connection.ChildEntityName, connection.ChildEntityID, new string[] { "Business-File-Of-File" });
+                 connection.ChildEntityName, connection.ChildEntityID, new string[] { "Wave-Graph-Fixed-Of-Conv-Audio-File" });
         }
 
         private bool CreatedByLoggedInUser(EntityBase arg1, string arg2)

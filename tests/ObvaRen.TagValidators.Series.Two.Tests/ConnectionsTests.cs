@@ -14,8 +14,8 @@ namespace ObvaRen.TagValidators.Series.Two.Tests
             "'" + Entities + "Workflow.WorkflowPathDefined': [ {'ItemId':'wp1'} ], '" + Entities + "Workflow.WorkflowPathDefinedInstance': [ {'ItemId':'wi1'} ], " +
             "'" + Entities + "PrimaryEntities.PRIVALIO.PRIVALIOWorkflow': [ {'ItemId':'pw1'} ], '" + Entities + "Workflow.SupportingDocumentConfig': [ {'ItemId':'sdc1'} ], " +
             "'" + Entities + "PrimaryEntities.SAA.Course': [ {'ItemId':'co1','CourseCategory':'self-learning'}, {'ItemId':'co2','CourseCategory':'classroom'} ], " +
-            "'Connection': [ " + Connection("PRIVALIOWorkflow", "pw1", "File", "f3") + ", " + Connection("File", "f2", "File", "f1", "Business-File-Of-File") + ", " +
-            Connection("File", "f2", "File", "w1", "Other-Tag") + " ] }";
+            "'Connection': [ " + Connection("PRIVALIOWorkflow", "pw1", "File", "f3") + ", " + Connection("File", "f2", "File", "f1", "Converted-Audio-File-Of-Audio-File") + ", " +
+            Connection("File", "f2", "File", "w1", "Wave-Graph-Fixed-Of-Conv-Audio-File") + ", " + Connection("File", "f1", "File", "w1", "Wave-Graph-Dynamic-Of-Conv-Audio-File") + " ] }";
 
         private static string[] Run(string validator, string parentName, string parentId, string childName, string childId, string user = "u1")
         {
@@ -60,15 +60,17 @@ namespace ObvaRen.TagValidators.Series.Two.Tests
         }
 
         [Fact]
-        public void AudioConnectionsNeedTaggedFilesAndCountOnlyBusinessFileDuplicates()
+        public void AudioConnectionsNeedTaggedFilesAndRefuseTheirOwnDuplicates()
         {
             Assert.Empty(Run("ConvertedAudioFileOfAudioFileValidator", "File", "f1", "File", "f2", null));
             Assert.Equal(new[] { "ParentEntityID: Uploaded File Must exist" }, Run("ConvertedAudioFileOfAudioFileValidator", "File", "f3", "File", "f2"));
             Assert.Equal(new[] { "ParentEntityID: Connection already exists" }, Run("ConvertedAudioFileOfAudioFileValidator", "File", "f2", "File", "f1"));
-            // f2 -> w1 is stored, but not as Business-File-Of-File.
-            Assert.Empty(Run("WaveGraphFixedOfConvAudioFileTagValidator", "File", "f2", "File", "w1", null));
-            Assert.Equal(new[] { "ChildEntityID: Fixed wave graph  File Must exist", "ParentEntityID: Connection for dynamic wave graph  already exists" },
-                Run("WaveGraphFixedOfConvAudioFileTagValidator", "File", "f2", "File", "f1"));
+            // f2 -> w1 is stored as a fixed wave graph only, f1 -> w1 as a dynamic one only.
+            Assert.Equal(new[] { "ParentEntityID: Connection for dynamic wave graph  already exists" }, Run("WaveGraphFixedOfConvAudioFileTagValidator", "File", "f2", "File", "w1", null));
+            Assert.Empty(Run("WaveGraphFixedOfConvAudioFileTagValidator", "File", "f1", "File", "w1", null));
+            Assert.Empty(Run("WaveGraphDynamicOfConvAudioFileValidator", "File", "f2", "File", "w1", null));
+            Assert.Equal(new[] { "ParentEntityID: Connection for dynamic wave graph  already exists" }, Run("WaveGraphDynamicOfConvAudioFileValidator", "File", "f1", "File", "w1", null));
+            Assert.Equal(new[] { "ChildEntityID: Fixed wave graph  File Must exist" }, Run("WaveGraphFixedOfConvAudioFileTagValidator", "File", "f2", "File", "f1"));
         }
 
         [Fact]
