@@ -479,539 +479,539 @@ namespace ObvaRen.TagValidators.Series.Two
             var ChosenInvestmentStrategy = JsonHelpers.GetValue<string>(entity, "PChoiceTheChosenInvestmentStrategy");
             var investmentAppetite = JsonHelpers.GetValue<string>(entity, "PCDoesTheInvestment");
 
-            if (isExternalFund & diversifiedFund)
+            if (isExternalFund & diversifiedFund & pChoiceDiversifiedFund1)
             {
                 if (string.IsNullOrEmpty(pChoiceDiversifiedFundValue1) || !ValidatorHelpers.IsTextLengthValid(pChoiceDiversifiedFundValue1))
                 {
                     failures.Add(new ValidationFailure("PChoiceDiversifiedFundValue1", "Validation failed."));
                 }
             }
-            if (isExternalFund & diversifiedFund)
+            if (isExternalFund & diversifiedFund & pChoiceDiversifiedFund2)
             {
                 if (string.IsNullOrEmpty(pChoiceDiversifiedFundValue2) || !ValidatorHelpers.IsTextLengthValid(pChoiceDiversifiedFundValue2))
                 {
                     failures.Add(new ValidationFailure("PChoiceDiversifiedFundValue2", "Validation failed."));
                 }
             }
-            if (isExternalFund & diversifiedFund)
+            if (isExternalFund & diversifiedFund & pChoiceDiversifiedFund3)
             {
                 if (string.IsNullOrEmpty(pChoiceDiversifiedFundValue3) || !ValidatorHelpers.IsTextLengthValid(pChoiceDiversifiedFundValue3))
                 {
                     failures.Add(new ValidationFailure("PChoiceDiversifiedFundValue3", "Validation failed."));
                 }
             }
-            if (isExternalFund & diversifiedFund)
+            if (isExternalFund & diversifiedFund & pChoiceDiversifiedFund4)
             {
                 if (string.IsNullOrEmpty(pChoiceDiversifiedFundValue4) || !ValidatorHelpers.IsTextLengthValid(pChoiceDiversifiedFundValue4))
                 {
                     failures.Add(new ValidationFailure("PChoiceDiversifiedFundValue4", "Validation failed."));
                 }
             }
-            if (isExternalFund & diversifiedFund)
+            if (isExternalFund & diversifiedFund & pChoiceDiversifiedFund5)
             {
                 if (string.IsNullOrEmpty(pChoiceDiversifiedFundValue5) || !ValidatorHelpers.IsTextLengthValid(pChoiceDiversifiedFundValue5))
                 {
                     failures.Add(new ValidationFailure("PChoiceDiversifiedFundValue5", "Validation failed."));
                 }
             }
-            if (isExternalFund & diversifiedFund)
+            if (isExternalFund & diversifiedFund & pChoiceDiversifiedFund6)
             {
                 if (string.IsNullOrEmpty(pChoiceDiversifiedFundValue6) || !ValidatorHelpers.IsTextLengthValid(pChoiceDiversifiedFundValue6))
                 {
                     failures.Add(new ValidationFailure("PChoiceDiversifiedFundValue6", "Validation failed."));
                 }
             }
-            if (isExternalFund & diversifiedFund)
+            if (isExternalFund & diversifiedFund & pChoiceDiversifiedFund7)
             {
                 if (string.IsNullOrEmpty(pChoiceDiversifiedFundValue7) || !ValidatorHelpers.IsTextLengthValid(pChoiceDiversifiedFundValue7))
                 {
                     failures.Add(new ValidationFailure("PChoiceDiversifiedFundValue7", "Validation failed."));
                 }
             }
-            if (isExternalFund & diversifiedFund)
+            if (isExternalFund & diversifiedFund & pChoiceDiversifiedFund8)
             {
                 if (string.IsNullOrEmpty(pChoiceDiversifiedFundValue8) || !ValidatorHelpers.IsTextLengthValid(pChoiceDiversifiedFundValue8))
                 {
                     failures.Add(new ValidationFailure("PChoiceDiversifiedFundValue8", "Validation failed."));
                 }
             }
-            if (isExternalFund & diversifiedFund)
+            if (isExternalFund & diversifiedFund & pChoiceDiversifiedFund9)
             {
                 if (string.IsNullOrEmpty(pChoiceDiversifiedFundValue9) || !ValidatorHelpers.IsTextLengthValid(pChoiceDiversifiedFundValue9))
                 {
                     failures.Add(new ValidationFailure("PChoiceDiversifiedFundValue9", "Validation failed."));
                 }
             }
-            if (isExternalFund & diversifiedFund)
+            if (isExternalFund & diversifiedFund & pChoiceDiversifiedFund10)
             {
                 if (string.IsNullOrEmpty(pChoiceDiversifiedFundValue10) || !ValidatorHelpers.IsTextLengthValid(pChoiceDiversifiedFundValue10))
                 {
                     failures.Add(new ValidationFailure("PChoiceDiversifiedFundValue10", "Validation failed."));
                 }
             }
-            if (isExternalFund & diversifiedFund)
+            if (isExternalFund & diversifiedFund & pChoiceDiversifiedFund11)
             {
                 if (string.IsNullOrEmpty(pChoiceDiversifiedFundValue11) || !ValidatorHelpers.IsTextLengthValid(pChoiceDiversifiedFundValue11))
                 {
                     failures.Add(new ValidationFailure("PChoiceDiversifiedFundValue11", "Validation failed."));
                 }
             }
-            if (isExternalFund & diversifiedFund)
+            if (isExternalFund & diversifiedFund & pChoiceDiversifiedFund12)
             {
                 if (string.IsNullOrEmpty(pChoiceDiversifiedFundValue12) || !ValidatorHelpers.IsTextLengthValid(pChoiceDiversifiedFundValue12))
                 {
                     failures.Add(new ValidationFailure("PChoiceDiversifiedFundValue12", "Validation failed."));
                 }
             }
-            if (isExternalFund & diversifiedFund)
+            if (isExternalFund & diversifiedFund & pChoiceDiversifiedFund13)
             {
                 if (string.IsNullOrEmpty(pChoiceDiversifiedFundValue13) || !ValidatorHelpers.IsTextLengthValid(pChoiceDiversifiedFundValue13))
                 {
                     failures.Add(new ValidationFailure("PChoiceDiversifiedFundValue13", "Validation failed."));
                 }
             }
-            if (isExternalFund & diversifiedFund)
+            if (isExternalFund & diversifiedFund & pChoiceDiversifiedFund14)
             {
                 if (string.IsNullOrEmpty(pChoiceDiversifiedFundValue14) || !ValidatorHelpers.IsTextLengthValid(pChoiceDiversifiedFundValue14))
                 {
                     failures.Add(new ValidationFailure("PChoiceDiversifiedFundValue14", "Validation failed."));
                 }
             }
-            if (isExternalFund & diversifiedFund)
+            if (isExternalFund & diversifiedFund & pChoiceDiversifiedFund15)
             {
                 if (string.IsNullOrEmpty(pChoiceDiversifiedFundValue15) || !ValidatorHelpers.IsTextLengthValid(pChoiceDiversifiedFundValue15))
                 {
                     failures.Add(new ValidationFailure("PChoiceDiversifiedFundValue15", "Validation failed."));
                 }
             }
-            if (isExternalFund & diversifiedFund)
+            if (isExternalFund & diversifiedFund & pChoiceDiversifiedFund16)
             {
                 if (string.IsNullOrEmpty(pChoiceDiversifiedFundValue16) || !ValidatorHelpers.IsTextLengthValid(pChoiceDiversifiedFundValue16))
                 {
                     failures.Add(new ValidationFailure("PChoiceDiversifiedFundValue16", "Validation failed."));
                 }
             }
-            if (isExternalFund & diversifiedFund)
+            if (isExternalFund & diversifiedFund & pChoiceDiversifiedFund17)
             {
                 if (string.IsNullOrEmpty(pChoiceDiversifiedFundValue17) || !ValidatorHelpers.IsTextLengthValid(pChoiceDiversifiedFundValue17))
                 {
                     failures.Add(new ValidationFailure("PChoiceDiversifiedFundValue17", "Validation failed."));
                 }
             }
-            if (isExternalFund & diversifiedFund)
+            if (isExternalFund & diversifiedFund & pChoiceDiversifiedFund18)
             {
                 if (string.IsNullOrEmpty(pChoiceDiversifiedFundValue18) || !ValidatorHelpers.IsTextLengthValid(pChoiceDiversifiedFundValue18))
                 {
                     failures.Add(new ValidationFailure("PChoiceDiversifiedFundValue18", "Validation failed."));
                 }
             }
-            if (isExternalFund & diversifiedFund)
+            if (isExternalFund & diversifiedFund & pChoiceDiversifiedFund19)
             {
                 if (string.IsNullOrEmpty(pChoiceDiversifiedFundValue19) || !ValidatorHelpers.IsTextLengthValid(pChoiceDiversifiedFundValue19))
                 {
                     failures.Add(new ValidationFailure("PChoiceDiversifiedFundValue19", "Validation failed."));
                 }
             }
-            if (isExternalFund & equitiesFund)
+            if (isExternalFund & equitiesFund & pChoiceEquitiesFund1)
             {
                 if (string.IsNullOrEmpty(pChoiceEquitiesFundValue1) || !ValidatorHelpers.IsTextLengthValid(pChoiceEquitiesFundValue1))
                 {
                     failures.Add(new ValidationFailure("PChoiceEquitiesFundValue1", "Validation failed."));
                 }
             }
-            if (isExternalFund & equitiesFund)
+            if (isExternalFund & equitiesFund & pChoiceEquitiesFund2)
             {
                 if (string.IsNullOrEmpty(pChoiceEquitiesFundValue2) || !ValidatorHelpers.IsTextLengthValid(pChoiceEquitiesFundValue2))
                 {
                     failures.Add(new ValidationFailure("PChoiceEquitiesFundValue2", "Validation failed."));
                 }
             }
-            if (isExternalFund & equitiesFund)
+            if (isExternalFund & equitiesFund & pChoiceEquitiesFund3)
             {
                 if (string.IsNullOrEmpty(pChoiceEquitiesFundValue3) || !ValidatorHelpers.IsTextLengthValid(pChoiceEquitiesFundValue3))
                 {
                     failures.Add(new ValidationFailure("PChoiceEquitiesFundValue3", "Validation failed."));
                 }
             }
-            if (isExternalFund & equitiesFund)
+            if (isExternalFund & equitiesFund & pChoiceEquitiesFund4)
             {
                 if (string.IsNullOrEmpty(pChoiceEquitiesFundValue4) || !ValidatorHelpers.IsTextLengthValid(pChoiceEquitiesFundValue4))
                 {
                     failures.Add(new ValidationFailure("PChoiceEquitiesFundValue4", "Validation failed."));
                 }
             }
-            if (isExternalFund & equitiesFund)
+            if (isExternalFund & equitiesFund & pChoiceEquitiesFund5)
             {
                 if (string.IsNullOrEmpty(pChoiceEquitiesFundValue5) || !ValidatorHelpers.IsTextLengthValid(pChoiceEquitiesFundValue5))
                 {
                     failures.Add(new ValidationFailure("PChoiceEquitiesFundValue5", "Validation failed."));
                 }
             }
-            if (isExternalFund & equitiesFund)
+            if (isExternalFund & equitiesFund & pChoiceEquitiesFund6)
             {
                 if (string.IsNullOrEmpty(pChoiceEquitiesFundValue6) || !ValidatorHelpers.IsTextLengthValid(pChoiceEquitiesFundValue6))
                 {
                     failures.Add(new ValidationFailure("PChoiceEquitiesFundValue6", "Validation failed."));
                 }
             }
-            if (isExternalFund & equitiesFund)
+            if (isExternalFund & equitiesFund & pChoiceEquitiesFund7)
             {
                 if (string.IsNullOrEmpty(pChoiceEquitiesFundValue7) || !ValidatorHelpers.IsTextLengthValid(pChoiceEquitiesFundValue7))
                 {
                     failures.Add(new ValidationFailure("PChoiceEquitiesFundValue7", "Validation failed."));
                 }
             }
-            if (isExternalFund & equitiesFund)
+            if (isExternalFund & equitiesFund & pChoiceEquitiesFund8)
             {
                 if (string.IsNullOrEmpty(pChoiceEquitiesFundValue8) || !ValidatorHelpers.IsTextLengthValid(pChoiceEquitiesFundValue8))
                 {
                     failures.Add(new ValidationFailure("PChoiceEquitiesFundValue8", "Validation failed."));
                 }
             }
-            if (isExternalFund & equitiesFund)
+            if (isExternalFund & equitiesFund & pChoiceEquitiesFund9)
             {
                 if (string.IsNullOrEmpty(pChoiceEquitiesFundValue9) || !ValidatorHelpers.IsTextLengthValid(pChoiceEquitiesFundValue9))
                 {
                     failures.Add(new ValidationFailure("PChoiceEquitiesFundValue9", "Validation failed."));
                 }
             }
-            if (isExternalFund & equitiesFund)
+            if (isExternalFund & equitiesFund & pChoiceEquitiesFund10)
             {
                 if (string.IsNullOrEmpty(pChoiceEquitiesFundValue10) || !ValidatorHelpers.IsTextLengthValid(pChoiceEquitiesFundValue10))
                 {
                     failures.Add(new ValidationFailure("PChoiceEquitiesFundValue10", "Validation failed."));
                 }
             }
-            if (isExternalFund & equitiesFund)
+            if (isExternalFund & equitiesFund & pChoiceEquitiesFund11)
             {
                 if (string.IsNullOrEmpty(pChoiceEquitiesFundValue11) || !ValidatorHelpers.IsTextLengthValid(pChoiceEquitiesFundValue11))
                 {
                     failures.Add(new ValidationFailure("PChoiceEquitiesFundValue11", "Validation failed."));
                 }
             }
-            if (isExternalFund & equitiesFund)
+            if (isExternalFund & equitiesFund & pChoiceEquitiesFund12)
             {
                 if (string.IsNullOrEmpty(pChoiceEquitiesFundValue12) || !ValidatorHelpers.IsTextLengthValid(pChoiceEquitiesFundValue12))
                 {
                     failures.Add(new ValidationFailure("PChoiceEquitiesFundValue12", "Validation failed."));
                 }
             }
-            if (isExternalFund & equitiesFund)
+            if (isExternalFund & equitiesFund & pChoiceEquitiesFund13)
             {
                 if (string.IsNullOrEmpty(pChoiceEquitiesFundValue13) || !ValidatorHelpers.IsTextLengthValid(pChoiceEquitiesFundValue13))
                 {
                     failures.Add(new ValidationFailure("PChoiceEquitiesFundValue13", "Validation failed."));
                 }
             }
-            if (isExternalFund & equitiesFund)
+            if (isExternalFund & equitiesFund & pChoiceEquitiesFund14)
             {
                 if (string.IsNullOrEmpty(pChoiceEquitiesFundValue14) || !ValidatorHelpers.IsTextLengthValid(pChoiceEquitiesFundValue14))
                 {
                     failures.Add(new ValidationFailure("PChoiceEquitiesFundValue14", "Validation failed."));
                 }
             }
-            if (isExternalFund & equitiesFund)
+            if (isExternalFund & equitiesFund & pChoiceEquitiesFund15)
             {
                 if (string.IsNullOrEmpty(pChoiceEquitiesFundValue15) || !ValidatorHelpers.IsTextLengthValid(pChoiceEquitiesFundValue15))
                 {
                     failures.Add(new ValidationFailure("PChoiceEquitiesFundValue15", "Validation failed."));
                 }
             }
-            if (isExternalFund & equitiesFund)
+            if (isExternalFund & equitiesFund & pChoiceEquitiesFund16)
             {
                 if (string.IsNullOrEmpty(pChoiceEquitiesFundValue16) || !ValidatorHelpers.IsTextLengthValid(pChoiceEquitiesFundValue16))
                 {
                     failures.Add(new ValidationFailure("PChoiceEquitiesFundValue16", "Validation failed."));
                 }
             }
-            if (isExternalFund & equitiesFund)
+            if (isExternalFund & equitiesFund & pChoiceEquitiesFund17)
             {
                 if (string.IsNullOrEmpty(pChoiceEquitiesFundValue17) || !ValidatorHelpers.IsTextLengthValid(pChoiceEquitiesFundValue17))
                 {
                     failures.Add(new ValidationFailure("PChoiceEquitiesFundValue17", "Validation failed."));
                 }
             }
-            if (isExternalFund & equitiesFund)
+            if (isExternalFund & equitiesFund & pChoiceEquitiesFund18)
             {
                 if (string.IsNullOrEmpty(pChoiceEquitiesFundValue18) || !ValidatorHelpers.IsTextLengthValid(pChoiceEquitiesFundValue18))
                 {
                     failures.Add(new ValidationFailure("PChoiceEquitiesFundValue18", "Validation failed."));
                 }
             }
-            if (isExternalFund & equitiesFund)
+            if (isExternalFund & equitiesFund & pChoiceEquitiesFund19)
             {
                 if (string.IsNullOrEmpty(pChoiceEquitiesFundValue19) || !ValidatorHelpers.IsTextLengthValid(pChoiceEquitiesFundValue19))
                 {
                     failures.Add(new ValidationFailure("PChoiceEquitiesFundValue19", "Validation failed."));
                 }
             }
-            if (isExternalFund & equitiesFund)
+            if (isExternalFund & equitiesFund & pChoiceEquitiesFund20)
             {
                 if (string.IsNullOrEmpty(pChoiceEquitiesFundValue20) || !ValidatorHelpers.IsTextLengthValid(pChoiceEquitiesFundValue20))
                 {
                     failures.Add(new ValidationFailure("PChoiceEquitiesFundValue20", "Validation failed."));
                 }
             }
-            if (isExternalFund & equitiesFund)
+            if (isExternalFund & equitiesFund & pChoiceEquitiesFund21)
             {
                 if (string.IsNullOrEmpty(pChoiceEquitiesFundValue21) || !ValidatorHelpers.IsTextLengthValid(pChoiceEquitiesFundValue21))
                 {
                     failures.Add(new ValidationFailure("PChoiceEquitiesFundValue21", "Validation failed."));
                 }
             }
-            if (isExternalFund & equitiesFund)
+            if (isExternalFund & equitiesFund & pChoiceEquitiesFund22)
             {
                 if (string.IsNullOrEmpty(pChoiceEquitiesFundValue22) || !ValidatorHelpers.IsTextLengthValid(pChoiceEquitiesFundValue22))
                 {
                     failures.Add(new ValidationFailure("PChoiceEquitiesFundValue22", "Validation failed."));
                 }
             }
-            if (isExternalFund & equitiesFund)
+            if (isExternalFund & equitiesFund & pChoiceEquitiesFund23)
             {
                 if (string.IsNullOrEmpty(pChoiceEquitiesFundValue23) || !ValidatorHelpers.IsTextLengthValid(pChoiceEquitiesFundValue23))
                 {
                     failures.Add(new ValidationFailure("PChoiceEquitiesFundValue23", "Validation failed."));
                 }
             }
-            if (isExternalFund & equitiesFund)
+            if (isExternalFund & equitiesFund & pChoiceEquitiesFund24)
             {
                 if (string.IsNullOrEmpty(pChoiceEquitiesFundValue24) || !ValidatorHelpers.IsTextLengthValid(pChoiceEquitiesFundValue24))
                 {
                     failures.Add(new ValidationFailure("PChoiceEquitiesFundValue24", "Validation failed."));
                 }
             }
-            if (isExternalFund & equitiesFund)
+            if (isExternalFund & equitiesFund & pChoiceEquitiesFund25)
             {
                 if (string.IsNullOrEmpty(pChoiceEquitiesFundValue25) || !ValidatorHelpers.IsTextLengthValid(pChoiceEquitiesFundValue25))
                 {
                     failures.Add(new ValidationFailure("PChoiceEquitiesFundValue25", "Validation failed."));
                 }
             }
-            if (isExternalFund & equitiesFund)
+            if (isExternalFund & equitiesFund & pChoiceEquitiesFund26)
             {
                 if (string.IsNullOrEmpty(pChoiceEquitiesFundValue26) || !ValidatorHelpers.IsTextLengthValid(pChoiceEquitiesFundValue26))
                 {
                     failures.Add(new ValidationFailure("PChoiceEquitiesFundValue26", "Validation failed."));
                 }
             }
-            if (isExternalFund & equitiesFund)
+            if (isExternalFund & equitiesFund & pChoiceEquitiesFund27)
             {
                 if (string.IsNullOrEmpty(pChoiceEquitiesFundValue27) || !ValidatorHelpers.IsTextLengthValid(pChoiceEquitiesFundValue27))
                 {
                     failures.Add(new ValidationFailure("PChoiceEquitiesFundValue27", "Validation failed."));
                 }
             }
-            if (isExternalFund & equitiesFund)
+            if (isExternalFund & equitiesFund & pChoiceEquitiesFund28)
             {
                 if (string.IsNullOrEmpty(pChoiceEquitiesFundValue28) || !ValidatorHelpers.IsTextLengthValid(pChoiceEquitiesFundValue28))
                 {
                     failures.Add(new ValidationFailure("PChoiceEquitiesFundValue28", "Validation failed."));
                 }
             }
-            if (isExternalFund & equitiesFund)
+            if (isExternalFund & equitiesFund & pChoiceEquitiesFund29)
             {
                 if (string.IsNullOrEmpty(pChoiceEquitiesFundValue29) || !ValidatorHelpers.IsTextLengthValid(pChoiceEquitiesFundValue29))
                 {
                     failures.Add(new ValidationFailure("PChoiceEquitiesFundValue29", "Validation failed."));
                 }
             }
-            if (isExternalFund & equitiesFund)
+            if (isExternalFund & equitiesFund & pChoiceEquitiesFund30)
             {
                 if (string.IsNullOrEmpty(pChoiceEquitiesFundValue30) || !ValidatorHelpers.IsTextLengthValid(pChoiceEquitiesFundValue30))
                 {
                     failures.Add(new ValidationFailure("PChoiceEquitiesFundValue30", "Validation failed."));
                 }
             }
-            if (isExternalFund & equitiesFund)
+            if (isExternalFund & equitiesFund & pChoiceEquitiesFund31)
             {
                 if (string.IsNullOrEmpty(pChoiceEquitiesFundValue31) || !ValidatorHelpers.IsTextLengthValid(pChoiceEquitiesFundValue31))
                 {
                     failures.Add(new ValidationFailure("PChoiceEquitiesFundValue31", "Validation failed."));
                 }
             }
-            if (isExternalFund & equitiesFund)
+            if (isExternalFund & equitiesFund & pChoiceEquitiesFund32)
             {
                 if (string.IsNullOrEmpty(pChoiceEquitiesFundValue32) || !ValidatorHelpers.IsTextLengthValid(pChoiceEquitiesFundValue32))
                 {
                     failures.Add(new ValidationFailure("PChoiceEquitiesFundValue32", "Validation failed."));
                 }
             }
-            if (isExternalFund & equitiesFund)
+            if (isExternalFund & equitiesFund & pChoiceEquitiesFund33)
             {
                 if (string.IsNullOrEmpty(pChoiceEquitiesFundValue33) || !ValidatorHelpers.IsTextLengthValid(pChoiceEquitiesFundValue33))
                 {
                     failures.Add(new ValidationFailure("PChoiceEquitiesFundValue33", "Validation failed."));
                 }
             }
-            if (isExternalFund & equitiesFund)
+            if (isExternalFund & equitiesFund & pChoiceEquitiesFund34)
             {
                 if (string.IsNullOrEmpty(pChoiceEquitiesFundValue34) || !ValidatorHelpers.IsTextLengthValid(pChoiceEquitiesFundValue34))
                 {
                     failures.Add(new ValidationFailure("PChoiceEquitiesFundValue34", "Validation failed."));
                 }
             }
-            if (isExternalFund & equitiesFund)
+            if (isExternalFund & equitiesFund & pChoiceEquitiesFund35)
             {
                 if (string.IsNullOrEmpty(pChoiceEquitiesFundValue35) || !ValidatorHelpers.IsTextLengthValid(pChoiceEquitiesFundValue35))
                 {
                     failures.Add(new ValidationFailure("PChoiceEquitiesFundValue35", "Validation failed."));
                 }
             }
-            if (isExternalFund & equitiesFund)
+            if (isExternalFund & equitiesFund & pChoiceEquitiesFund36)
             {
                 if (string.IsNullOrEmpty(pChoiceEquitiesFundValue36) || !ValidatorHelpers.IsTextLengthValid(pChoiceEquitiesFundValue36))
                 {
                     failures.Add(new ValidationFailure("PChoiceEquitiesFundValue36", "Validation failed."));
                 }
             }
-            if (isExternalFund & equitiesFund)
+            if (isExternalFund & equitiesFund & pChoiceEquitiesFund37)
             {
                 if (string.IsNullOrEmpty(pChoiceEquitiesFundValue37) || !ValidatorHelpers.IsTextLengthValid(pChoiceEquitiesFundValue37))
                 {
                     failures.Add(new ValidationFailure("PChoiceEquitiesFundValue37", "Validation failed."));
                 }
             }
-            if (isExternalFund & equitiesFund)
+            if (isExternalFund & equitiesFund & pChoiceEquitiesFund38)
             {
                 if (string.IsNullOrEmpty(pChoiceEquitiesFundValue38) || !ValidatorHelpers.IsTextLengthValid(pChoiceEquitiesFundValue38))
                 {
                     failures.Add(new ValidationFailure("PChoiceEquitiesFundValue38", "Validation failed."));
                 }
             }
-            if (isExternalFund & equitiesFund)
+            if (isExternalFund & equitiesFund & pChoiceEquitiesFund39)
             {
                 if (string.IsNullOrEmpty(pChoiceEquitiesFundValue39) || !ValidatorHelpers.IsTextLengthValid(pChoiceEquitiesFundValue39))
                 {
                     failures.Add(new ValidationFailure("PChoiceEquitiesFundValue39", "Validation failed."));
                 }
             }
-            if (isExternalFund & equitiesFund)
+            if (isExternalFund & equitiesFund & pChoiceEquitiesFund40)
             {
                 if (string.IsNullOrEmpty(pChoiceEquitiesFundValue40) || !ValidatorHelpers.IsTextLengthValid(pChoiceEquitiesFundValue40))
                 {
                     failures.Add(new ValidationFailure("PChoiceEquitiesFundValue40", "Validation failed."));
                 }
             }
-            if (isExternalFund & equitiesFund)
+            if (isExternalFund & equitiesFund & pChoiceEquitiesFund41)
             {
                 if (string.IsNullOrEmpty(pChoiceEquitiesFundValue41) || !ValidatorHelpers.IsTextLengthValid(pChoiceEquitiesFundValue41))
                 {
                     failures.Add(new ValidationFailure("PChoiceEquitiesFundValue41", "Validation failed."));
                 }
             }
-            if (isExternalFund & monetaryFund)
+            if (isExternalFund & monetaryFund & pChoiceMonetaryFund1)
             {
                 if (string.IsNullOrEmpty(pChoiceMonetaryFundValue1) || !ValidatorHelpers.IsTextLengthValid(pChoiceMonetaryFundValue1))
                 {
                     failures.Add(new ValidationFailure("PChoiceMonetaryFundValue1", "Validation failed."));
                 }
             }
-            if (isExternalFund & monetaryFund)
+            if (isExternalFund & monetaryFund & pChoiceMonetaryFund2)
             {
                 if (string.IsNullOrEmpty(pChoiceMonetaryFundValue2) || !ValidatorHelpers.IsTextLengthValid(pChoiceMonetaryFundValue2))
                 {
                     failures.Add(new ValidationFailure("PChoiceMonetaryFundValue2", "Validation failed."));
                 }
             }
-            if (isExternalFund & monetaryFund)
+            if (isExternalFund & monetaryFund & pChoiceMonetaryFund3)
             {
                 if (string.IsNullOrEmpty(pChoiceMonetaryFundValue3) || !ValidatorHelpers.IsTextLengthValid(pChoiceMonetaryFundValue3))
                 {
                     failures.Add(new ValidationFailure("PChoiceMonetaryFundValue3", "Validation failed."));
                 }
             }
-            if (isExternalFund & bondsFund)
+            if (isExternalFund & bondsFund & pChoiceBondsFund1)
             {
                 if (string.IsNullOrEmpty(pChoiceBondsFundValue1) || !ValidatorHelpers.IsTextLengthValid(pChoiceBondsFundValue1))
                 {
                     failures.Add(new ValidationFailure("PChoiceBondsFundValue1", "Validation failed."));
                 }
             }
-            if (isExternalFund & bondsFund)
+            if (isExternalFund & bondsFund & pChoiceBondsFund2)
             {
                 if (string.IsNullOrEmpty(pChoiceBondsFundValue2) || !ValidatorHelpers.IsTextLengthValid(pChoiceBondsFundValue2))
                 {
                     failures.Add(new ValidationFailure("PChoiceBondsFundValue2", "Validation failed."));
                 }
             }
-            if (isExternalFund & bondsFund)
+            if (isExternalFund & bondsFund & pChoiceBondsFund3)
             {
                 if (string.IsNullOrEmpty(pChoiceBondsFundValue3) || !ValidatorHelpers.IsTextLengthValid(pChoiceBondsFundValue3))
                 {
                     failures.Add(new ValidationFailure("PChoiceBondsFundValue3", "Validation failed."));
                 }
             }
-            if (isExternalFund & bondsFund)
+            if (isExternalFund & bondsFund & pChoiceBondsFund4)
             {
                 if (string.IsNullOrEmpty(pChoiceBondsFundValue4) || !ValidatorHelpers.IsTextLengthValid(pChoiceBondsFundValue4))
                 {
                     failures.Add(new ValidationFailure("PChoiceBondsFundValue4", "Validation failed."));
                 }
             }
-            if (isExternalFund & bondsFund)
+            if (isExternalFund & bondsFund & pChoiceBondsFund5)
             {
                 if (string.IsNullOrEmpty(pChoiceBondsFundValue5) || !ValidatorHelpers.IsTextLengthValid(pChoiceBondsFundValue5))
                 {
                     failures.Add(new ValidationFailure("PChoiceBondsFundValue5", "Validation failed."));
                 }
             }
-            if (isExternalFund & bondsFund)
+            if (isExternalFund & bondsFund & pChoiceBondsFund6)
             {
                 if (string.IsNullOrEmpty(pChoiceBondsFundValue6) || !ValidatorHelpers.IsTextLengthValid(pChoiceBondsFundValue6))
                 {
                     failures.Add(new ValidationFailure("PChoiceBondsFundValue6", "Validation failed."));
                 }
             }
-            if (isExternalFund & bondsFund)
+            if (isExternalFund & bondsFund & pChoiceBondsFund7)
             {
                 if (string.IsNullOrEmpty(pChoiceBondsFundValue7) || !ValidatorHelpers.IsTextLengthValid(pChoiceBondsFundValue7))
                 {
                     failures.Add(new ValidationFailure("PChoiceBondsFundValue7", "Validation failed."));
                 }
             }
-            if (isExternalFund & bondsFund)
+            if (isExternalFund & bondsFund & pChoiceBondsFund8)
             {
                 if (string.IsNullOrEmpty(pChoiceBondsFundValue8) || !ValidatorHelpers.IsTextLengthValid(pChoiceBondsFundValue8))
                 {
                     failures.Add(new ValidationFailure("PChoiceBondsFundValue8", "Validation failed."));
                 }
             }
-            if (isExternalFund & bondsFund)
+            if (isExternalFund & bondsFund & pChoiceBondsFund9)
             {
                 if (string.IsNullOrEmpty(pChoiceBondsFundValue9) || !ValidatorHelpers.IsTextLengthValid(pChoiceBondsFundValue9))
                 {
                     failures.Add(new ValidationFailure("PChoiceBondsFundValue9", "Validation failed."));
                 }
             }
-            if (isExternalFund & bondsFund)
+            if (isExternalFund & bondsFund & pChoiceBondsFund10)
             {
                 if (string.IsNullOrEmpty(pChoiceBondsFundValue10) || !ValidatorHelpers.IsTextLengthValid(pChoiceBondsFundValue10))
                 {
                     failures.Add(new ValidationFailure("PChoiceBondsFundValue10", "Validation failed."));
                 }
             }
-            if (isExternalFund & bondsFund)
+            if (isExternalFund & bondsFund & pChoiceBondsFund11)
             {
                 if (string.IsNullOrEmpty(pChoiceBondsFundValue11) || !ValidatorHelpers.IsTextLengthValid(pChoiceBondsFundValue11))
                 {
                     failures.Add(new ValidationFailure("PChoiceBondsFundValue11", "Validation failed."));
                 }
             }
-            if (isExternalFund & bondsFund)
+            if (isExternalFund & bondsFund & pChoiceBondsFund12)
             {
                 if (string.IsNullOrEmpty(pChoiceBondsFundValue12) || !ValidatorHelpers.IsTextLengthValid(pChoiceBondsFundValue12))
                 {
                     failures.Add(new ValidationFailure("PChoiceBondsFundValue12", "Validation failed."));
                 }
             }
-            if (isExternalFund & alternativeFund)
+            if (isExternalFund & alternativeFund & pChoiceAlternativeFund1)
             {
                 if (string.IsNullOrEmpty(pChoiceAlternativeFundValue1) || !ValidatorHelpers.IsTextLengthValid(pChoiceAlternativeFundValue1))
                 {
                     failures.Add(new ValidationFailure("PChoiceAlternativeFundValue1", "Validation failed."));
                 }
             }
-            if (isExternalFund & alternativeFund)
+            if (isExternalFund & alternativeFund & pChoiceAlternativeFund2)
             {
                 if (string.IsNullOrEmpty(pChoiceAlternativeFundValue2) || !ValidatorHelpers.IsTextLengthValid(pChoiceAlternativeFundValue2))
                 {

@@ -102,6 +102,11 @@ namespace ObvaRen.TagValidators.Series.Two.Tests
             Assert.Empty(Failures("AppProcessCrcAeolLuxTagValidator", "AppProcessCrcAeolLux", "{'IfLegal':'LEGAL_TRUE','CRSAEOIStandardsEntity':'FINANCIAL','CrcAeolTaxCrsFinancial':'FI'}"));
             Assert.Equal(new[] { "CrcAeolTaxCrsFinancial: Validation failed." },
                 Failures("AppProcessCrcAeolLuxTagValidator", "AppProcessCrcAeolLux", "{'IfLegal':'LEGAL_TRUE','CRSAEOIStandardsEntity':'FINANCIAL'}"));
+            // External funds: a value only for each fund ticked in a chosen category.
+            const string funds = "'COFIsExternal':true,'COFIsDiversified':true,'PChoiceDiversifiedFund2':true,'PChoiceDiversifiedFundValue2':'60','COFIsBonds':true,'PChoiceBondsFund3':true," +
+                "'PChoiceTheChosenInvestmentStrategy':'Balanced','PCDoesTheInvestment':'YES'";
+            Assert.Empty(Failures("AppProcessChoiceLuxTagValidator", "AppProcessChoiceLux", "{" + funds + ",'PChoiceBondsFundValue3':'40'}"));
+            Assert.Equal(new[] { "PChoiceBondsFundValue3: Validation failed." }, Failures("AppProcessChoiceLuxTagValidator", "AppProcessChoiceLux", "{" + funds + "}"));
             // Every confirmation box ticked, and the second one when a person is named.
             const string boxes = "'GPHThePolicyholderConfirm':true,'GPHThePolicyholderConfirm3':true,'GPHThePolicyholderConfirm5':true";
             Assert.Empty(Failures("AppProcessGeneralPolicyHolderActivityTagValidator", "AppProcessGeneralPolicyHolderActivity", "{" + boxes + "}"));
