@@ -192,6 +192,7 @@ namespace ObvaRen.TagValidators.Series.Two
             var FrthBOOtherTitle = JsonHelpers.GetValue<string>(entity, "FrthBOOtherTitle");
             var FrthBOOtherSurname = JsonHelpers.GetValue<string>(entity, "FrthBOOtherSurname");
             var FrthBOOtherFirstName = JsonHelpers.GetValue<string>(entity, "FrthBOOtherFirstName");
+            var IsFrthBOOtherFirstNameApplicable = JsonHelpers.GetValue<bool>(entity, "IsFrthBOOtherFirstNameApplicable");
             var FrthBOOtherStreet = JsonHelpers.GetValue<string>(entity, "FrthBOOtherStreet");
             var FrthBOOtherPostcode = JsonHelpers.GetValue<string>(entity, "FrthBOOtherPostcode");
             var FrthBOOtherCountry = JsonHelpers.GetValue<string>(entity, "FrthBOOtherCountry");
@@ -1293,7 +1294,7 @@ namespace ObvaRen.TagValidators.Series.Two
                     failures.Add(new ValidationFailure("FrthBOOtherSurname", "Validation failed."));
                 }
             }
-            if (AddSecondBeneficialOwner == "YES" && AddThirdBeneficialOwner == "YES" && AddForthBeneficialOwner == "YES" && FrthBOTitle == "OTHERS")
+            if (AddSecondBeneficialOwner == "YES" && AddThirdBeneficialOwner == "YES" && AddForthBeneficialOwner == "YES" && FrthBOTitle == "OTHERS" && !IsFrthBOOtherFirstNameApplicable)
             {
                 if (string.IsNullOrEmpty(FrthBOOtherFirstName) || !ValidatorHelpers.IsTextLengthValid(FrthBOOtherFirstName))
                 {

@@ -1190,6 +1190,8 @@ namespace ObvaRen.Entities.Series.Two.Workflow
 
         public bool IsFBOOtherFirstNameApplicable { get; set; }
 
+        public bool IsFrthBOOtherFirstNameApplicable { get; set; }
+
         public bool IsSBOOtherFirstNameApplicable { get; set; }
 
         public bool IsTBOOtherFirstNameApplicable { get; set; }

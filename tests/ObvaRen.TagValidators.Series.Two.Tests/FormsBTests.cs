@@ -110,6 +110,10 @@ namespace ObvaRen.TagValidators.Series.Two.Tests
             // A beneficial owner titled OTHERS needs the other owner's details.
             Assert.Empty(Failures("SwAppProcessBeneficialOwnerTagValidator", "SwAppProcessBeneficialOwner", "{'FBOTitle':'MR','AddSecondBeneficialOwner':'NO'}"));
             Assert.Contains("FBOOtherSurname: Validation failed.", Failures("SwAppProcessBeneficialOwnerTagValidator", "SwAppProcessBeneficialOwner", "{'FBOTitle':'OTHERS','AddSecondBeneficialOwner':'NO'}"));
+            // In the Lux form too, a fourth such owner needs a first name unless it is marked not applicable.
+            const string fourth = "'AddSecondBeneficialOwner':'YES','AddThirdBeneficialOwner':'YES','AddForthBeneficialOwner':'YES','FrthBOTitle':'OTHERS'";
+            Assert.DoesNotContain("FrthBOOtherFirstName: Validation failed.", Failures("AppProcessBeneficialOwnerLux", "AppProcessBeneficialOwnerLux", "{" + fourth + ",'IsFrthBOOtherFirstNameApplicable':true}"));
+            Assert.Contains("FrthBOOtherFirstName: Validation failed.", Failures("AppProcessBeneficialOwnerLux", "AppProcessBeneficialOwnerLux", "{" + fourth + "}"));
         }
     }
 }
