@@ -13,8 +13,11 @@ namespace ObvaRen.TagValidators.Series.Two
 {
     public class SaaCourseRating : ITagSpecificValidator
     {
+        private readonly IValidationRepository validationRepository;
+
         public SaaCourseRating(IValidationRepository validationRepository, ISecurityContextProvider siteToken)
         {
+            this.validationRepository = validationRepository;
 
             When(model => model.GetType() == typeof(Connection), () =>
             {
@@ -55,7 +58,7 @@ namespace ObvaRen.TagValidators.Series.Two
 
         private bool IsValidUserCountUpdateRequest(EntityBase arg1, string userCount)
         {
-            var previousUserCount = Convert.ToInt32((arg1 as CourseRating).UserCount);
+            var previousUserCount = Convert.ToInt32((validationRepository.GetFullItemById(arg1.ItemId, "CourseRating", typeof(CourseRating)) as CourseRating)?.UserCount);
             var currentUserCount = Convert.ToInt32(userCount);
             var dif = currentUserCount - previousUserCount;
             if (dif != 0 && dif != 1)
