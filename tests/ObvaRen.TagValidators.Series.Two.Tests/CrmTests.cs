@@ -124,6 +124,10 @@ namespace ObvaRen.TagValidators.Series.Two.Tests
             Assert.Empty(Failures("IsAContactPerson", "Person", updated + "'Country':'CH'}", store, "u1", "guest"));
             Assert.Equal(new[] { denied }, Failures("IsAContactPerson", "Person", updated + "'Country':'CH'}", store, "u2", "guest"));
             Assert.Equal(new[] { denied }, Failures("IsAContactPerson", "Person", updated + "'Country':'XX'}", store, "u1", "guest"));
+            // The partner contact validator lets only the creator or an admin update a contact too.
+            Assert.Empty(Failures("IsAPartnerContactPerson", "Person", updated + "'Country':'CH'}", store, "u1", "guest"));
+            Assert.Equal(new[] { ": It's either not a valid add or update contact model or you don't have enough permission (IsAPartnerContactPerson)" },
+                Failures("IsAPartnerContactPerson", "Person", updated + "'Country':'CH'}", store, "u2", "guest"));
         }
 
         [Fact]
